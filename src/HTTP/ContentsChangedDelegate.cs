@@ -1,0 +1,4 @@
+namespace HTTP
+{
+	public delegate void ContentsChangedDelegate();
+}

@@ -1,0 +1,7 @@
+public enum LegCyclePhase
+{
+	Stance,
+	Lift,
+	Flight,
+	Land
+}

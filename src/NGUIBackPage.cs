@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class NGUIBackPage : MonoBehaviour {
+
+	public TweenAlpha tt;
+	public GameController game;
+	void Awake()
+	{
+		game = GameObject.Find("GameController").GetComponent<GameController>();
+	}
+	
+	void OnEnable()
+	{
+		tt.ResetToBeginning();
+		tt.enabled = true;
+	}
+
+	void Update()
+	{
+		if(tt.enabled == false)
+		{
+			enabled = false;
+			if(game.ui.check.gameObject.active)
+			{
+				testAndroid.showFeatureview();
+			}
+			game.backToGame();
+		}
+	}
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+namespace Privedex.Constant {
+	public class Constant {
+	}
+}

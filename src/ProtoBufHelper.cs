@@ -1,0 +1,49 @@
+using UnityEngine;
+using System;
+using System.IO;
+using System.Reflection;
+
+using ProtoBuf;
+using Jalrinor.Components;
+
+public static class ProtoBufHelper
+{
+    public static byte[] Serialize<T>(T t) where T : IExtensible
+    {
+        using (MemoryStream stream = new MemoryStream())
+        {
+            Serializer.Serialize<T>(stream, t);
+            return stream.ToArray();
+        }
+    }
+ 
+    public static T Deserialize<T>(byte[] bytes) where T : IExtensible
+    {
+        using (MemoryStream stream = new MemoryStream(bytes, false))
+        {
+            T t = Serializer.Deserialize<T>(stream);
+            return t;
+        }
+    }
+	
+	public static byte[] SerializeObject(IExtensible obj)
+	{
+		//使用反射调用Serialize<>函数
+        Type t = typeof(ProtoBufHelper);
+        MethodInfo md7 = t.GetMethod("Serialize", BindingFlags.Public | BindingFlags.Static);
+        md7 = md7.MakeGenericMethod(new Type[] { obj.GetType() });
+
+        object result1 = md7.Invoke(null, (object[])new IExtensible[] { obj });
+		return (byte[])result1;
+	}
+	public static IExtensible DeserializeBytes(byte[] bytes, Type type)
+	{
+		//使用反射调用Deserialize<>函数
+        Type t = typeof(ProtoBufHelper);
+        MethodInfo md7 = t.GetMethod("Deserialize", BindingFlags.Public | BindingFlags.Static);
+        md7 = md7.MakeGenericMethod(new Type[] { type });
+
+        object result1 = md7.Invoke(null, new object[] { bytes });
+		return (IExtensible)result1;
+	}
+}
