@@ -4,11 +4,9 @@ using Jalrinor.Cs;
 using Jalrinor.UI;
 using Jalrinor.Cs;
 using Jalrinor.Scenes;
-using Jalrinor.Audio;
 
 using Privedex.Constant;
 using Privedex.Info;
-using Privedex.Mine;
 
 public class CharacterButtonListenner:UIButtonListenner {
 	

@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using Privedex.Cs;
-using Privedex.FSM;
 using Privedex.Constant;
 using Jalrinor.Cs;
 using Jalrinor.Scenes;

@@ -1,7 +1,5 @@
 using UnityEngine;
-using Privedex.UnityScripts;
 using Privedex.Constant;
-using Privedex.Toolkit;
 public class SceneChoose : MonoBehaviour {
 	public Camera[] ccc;
 	

@@ -169,7 +169,6 @@ public class SmoothFollow : MonoBehaviour {
 		
 		Quaternion currentRotation = Quaternion.Euler (0, currentRotationAngle, 0);
 		
-		float x=Mathf.Lerp(transform.position.x,this.target.position.x+0.4f,heightDamping * Time.deltaTime);
 		
 		transform.position = new Vector3(this.target.position.x+0.4f, currentHeight, this.target.position.z + 7f);
 		transform.LookAt(target);

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Privedex.Constant;
+using UnityEngine;
+
+// Reads typed commands on stdin and prints what changed after each:
+//   click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | frames N | quit
+// NAME is an object's name or the end of its path ("parent/child"); a key is a KeyCode name or a button ("Jump").
+public static class Program
+{
+	static readonly Dictionary<UILabel, string> shown = new Dictionary<UILabel, string> ();
+	static string scene, money;
+
+	public static int Main (string[] args)
+	{
+		string data = args.Length > 0 ? args [0] : Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "game-data");
+		Debug.output = TextWriter.Null;
+		Host.Launch (data);
+		Host.Frames (2);
+		Report ();
+		string line;
+		while (!Application.quit && (line = Console.ReadLine ()) != null) {
+			string[] w = line.Trim ().Split (new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
+			if (w.Length == 0)
+				continue;
+			Console.WriteLine ("> " + line.Trim ());
+			switch (w [0]) {
+			case "click":
+				if (!Host.Click (string.Join (" ", w.Skip (1))))
+					Console.WriteLine ("no button " + string.Join (" ", w.Skip (1)));
+				break;
+			case "key":
+				Host.Key (w [1]);
+				break;
+			case "touch":
+				Host.Touch (float.Parse (w [1]), float.Parse (w [2]));
+				break;
+			case "swipe":
+				Host.Swipe (float.Parse (w [1]), float.Parse (w [2]), float.Parse (w [3]), float.Parse (w [4]));
+				break;
+			case "frames":
+				Host.Frames (int.Parse (w [1]));
+				break;
+			case "quit":
+				return 0;
+			default:
+				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | frames N | quit");
+				continue;
+			}
+			Host.Frames (1);
+			Report ();
+		}
+		if (Application.quit)
+			Console.WriteLine ("the game quit");
+		return 0;
+	}
+
+	// The scene, the visible labels whose text changed, and the player's money and energy.
+	static void Report ()
+	{
+		if (scene != Application.loadedLevelName) {
+			scene = Application.loadedLevelName;
+			shown.Clear ();
+			Console.WriteLine ("scene: " + scene);
+		}
+		foreach (UILabel l in UnityEngine.Object.FindObjectsOfType (typeof(UILabel)).Cast<UILabel> ()) {
+			string old;
+			if (l.text != "" && (!shown.TryGetValue (l, out old) || old != l.text))
+				Console.WriteLine ("  " + l.name + ": " + l.text.Replace ("\n", " "));
+			shown [l] = l.text;
+		}
+		MyEnvironment e = MyEnvironment.GetInstance ();
+		string now = string.Format ("coins {0}  diamonds {1}  energy {2}/{3}  stars {4}", e.Cash, e.Diamond, e.Power, e.Max_power, e.Star);
+		if (now != money)
+			Console.WriteLine (money = now);
+	}
+}

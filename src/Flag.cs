@@ -1,0 +1,5 @@
+using UnityEngine;
+
+// Marks the endless mode's flag (EndlessManager.flag).
+public class Flag : MonoBehaviour {
+}

@@ -1,0 +1,5 @@
+namespace Jalrinor.UI {
+	public interface IUIIndicator {
+		void Refresh ();
+	}
+}

@@ -1,0 +1,4 @@
+namespace Jalrinor.UI {
+	public interface IUIPage {
+	}
+}

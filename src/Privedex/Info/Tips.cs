@@ -1,0 +1,10 @@
+namespace Privedex.Info
+{
+	/// <summary>
+	/// A hint text.
+	/// </summary>
+	public class Tips : Entry
+	{
+		public string text;
+	}
+}
