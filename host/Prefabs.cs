@@ -1,7 +1,7 @@
 using UnityEngine;
 
 // The blank prefabs the code loads with Resources.Load: blank objects with the components the code looks for.
-public static class Prefabs
+public static partial class Prefabs
 {
 	static readonly string[] sounds = {
 		"Music_Win", "Music_Fail", "Music_Menu", "Effect_button", "Effect_step", "Effect_run", "Effect_splash",
@@ -16,6 +16,9 @@ public static class Prefabs
 		for (int i = 1; i <= 4; i++)
 			foreach (string s in new[] { "Music_Playing_", "Effect_booster", "Effect_hit_", "Effect_jump_", "Effect_scream_" })
 				Sound (s + i);
+		Levels ();
+		Characters ();
+		EndlessPieces ();
 	}
 
 	// A sound: an AudioSource with a one-second blank clip; the menu and level music loop.

@@ -14,6 +14,25 @@ public static partial class Scenes
 		case "Loading":
 			Loading ();
 			break;
+		case "GameList":
+			GameList ();
+			break;
+		case "Character":
+			Character ();
+			break;
+		case "SceneList":
+			SceneList ();
+			break;
+		case "Playing":
+		case "Playing_low":
+			Playing (scene == "Playing_low");
+			break;
+		case "Noviceguidance":
+			Noviceguidance ();
+			break;
+		case "Endless":
+			Endless ();
+			break;
 		default:
 			throw new ArgumentException ("no scene " + scene);
 		}
