@@ -9,7 +9,7 @@ using UnityEngine;
 public static partial class Host
 {
 	public const float Step = 1 / 30f;
-	static bool launched;
+	static Dictionary<FieldInfo, object> statics;
 
 	// A new start of the game over the data folder: the engine and the game's statics as at process start.
 	public static void Launch (string dataPath, string scene = "Main")
@@ -23,25 +23,33 @@ public static partial class Host
 		Frames (1);
 	}
 
-	// The first launch finds the statics fresh; a later one clears them and runs their initialisers again.
+	// The first launch finds the game's statics fresh and notes them. A later one puts them back as a process start
+	// finds them: singletons unset, plain values as noted, and an object another class took from a singleton's
+	// GetInstance() (testAndroid's MyEnvironment) taken again.
 	static void ResetStatics ()
 	{
-		if (!launched) {
-			launched = true;
+		if (statics == null) {
+			var types = new HashSet<Type> ();
+			foreach (Type t in typeof(GameController).Assembly.GetTypes ())
+				for (Type b = t; b != null && b.Assembly == t.Assembly; b = b.BaseType)
+					if (!b.ContainsGenericParameters)
+						types.Add (b);
+			statics = types.SelectMany (t => t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+				.Where (f => !f.IsLiteral && !f.IsInitOnly).ToDictionary (f => f, f => f.GetValue (null));
 			return;
 		}
-		var types = new HashSet<Type> ();
-		foreach (Type t in typeof(GameController).Assembly.GetTypes ())
-			for (Type b = t; b != null && b.Assembly == t.Assembly; b = b.BaseType)
-				if (!b.ContainsGenericParameters)
-					types.Add (b);
-		foreach (Type t in types)
-			foreach (FieldInfo f in t.GetFields (BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (!f.IsLiteral && !f.IsInitOnly)
-					f.SetValue (null, f.FieldType.IsValueType ? Activator.CreateInstance (f.FieldType) : null);
-		foreach (Type t in types)
-			if (t.TypeInitializer != null)
-				t.TypeInitializer.Invoke (null, null);
+		var later = new List<FieldInfo> ();
+		foreach (var s in statics) {
+			object v = s.Value;
+			if (s.Key.DeclaringType.IsAssignableFrom (s.Key.FieldType))
+				v = null;
+			else if (v != null && !(v is string) && !v.GetType ().IsPrimitive && !v.GetType ().IsEnum)
+				later.Add (s.Key);
+			s.Key.SetValue (null, v);
+		}
+		foreach (FieldInfo f in later)
+			f.SetValue (null, f.FieldType.GetMethod ("GetInstance").Invoke (null, null));
+		FingerGestures.instance = new FingerGestures ();
 	}
 
 	public static void Frames (int n)

@@ -26,11 +26,13 @@ public abstract class UIButtonListenner : MonoBehaviour {
 		toggleNotify (page.transform);
 	}
 
-	// 逐层打开页面; 页签与其页面由 NGUIToggle.OnEnable 决定
+	// 逐层打开页面; 页签的页面由 NGUIToggle.OnEnable 决定
 	public void toggleNotify (Transform t)
 	{
+		if (t.GetComponent<NGUITogglePage> ())
+			return;
 		t.gameObject.active = true;
-		if (t.GetComponent<NGUIToggle> () || t.GetComponent<NGUITogglePage> ())
+		if (t.GetComponent<NGUIToggle> ())
 			return;
 		for (int i = 0; i < t.GetChildCount (); i++) {
 			toggleNotify (t.GetChild (i));
