@@ -122,7 +122,7 @@ public class MainTests : GameTest
 	{
 		Launch ();
 		Click ("endless");
-		Assert.NotNull (Host.Find ("endless_tips"));
+		Assert.Equal ("完成场景1解锁", Text ("endless_tips/text"));
 		Click ("Tips_Ok");
 		env.getScene (1).complete = 1023;
 		Click ("endless");
