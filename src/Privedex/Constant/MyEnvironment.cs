@@ -801,7 +801,7 @@ namespace Privedex.Constant
 		{
 			if (n == 1) {
 				if (cash >= 100) {
-					cash -= 100;
+					Cash -= 100;
 					PrivedexFlurry.Coins_Consume(game_days,level_record,"Revive",100);
 					MyAchievement.GetInstance().Revive_times++;
 					return true;
