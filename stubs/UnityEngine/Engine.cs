@@ -97,6 +97,7 @@ namespace UnityEngine
 			Application.quit = false;
 			PlayerPrefs.values = null;
 			AndroidJavaObject.calls.Clear ();
+			SystemInfo.Reset ();
 		}
 	}
 
@@ -220,7 +221,7 @@ namespace UnityEngine
 			assets [path] = asset;
 		}
 
-		public static Object Load (string path) { return Load (path, typeof(GameObject)); }
+		public static Object Load (string path) { return Load (path, typeof(Object)); }
 		public static Object Load (string path, Type type)
 		{
 			Object found;
@@ -258,10 +259,18 @@ namespace UnityEngine
 		public static int width = 800, height = 480;
 	}
 
+	// This machine's figures; a test may set others for a run (Engine.Reset puts these back).
 	public static class SystemInfo
 	{
-		public static int processorCount { get { return Environment.ProcessorCount; } }
-		public static int systemMemorySize { get { return (int)(GC.GetGCMemoryInfo ().TotalAvailableMemoryBytes / (1024 * 1024)); } }
+		public static int processorCount, systemMemorySize;
+
+		static SystemInfo () { Reset (); }
+
+		internal static void Reset ()
+		{
+			processorCount = Environment.ProcessorCount;
+			systemMemorySize = (int)(GC.GetGCMemoryInfo ().TotalAvailableMemoryBytes / (1024 * 1024));
+		}
 	}
 
 	public struct LayerMask
