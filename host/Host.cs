@@ -10,6 +10,7 @@ public static partial class Host
 {
 	public const float Step = 1 / 30f;
 	static Dictionary<FieldInfo, object> statics;
+	static bool loaded;
 
 	// A new start of the game over the data folder: the engine and the game's statics as at process start.
 	public static void Launch (string dataPath, string scene = "Main")
@@ -54,8 +55,11 @@ public static partial class Host
 
 	public static void Frames (int n)
 	{
-		for (int i = 0; i < n; i++)
+		for (int i = 0; i < n; i++) {
+			string scene = Application.loadedLevelName;
 			Engine.RunFrame (Step);
+			loaded = Application.loadedLevelName != scene;
+		}
 	}
 
 	// The active objects whose name, or whose path ending ("parent/child"), is given.
@@ -80,8 +84,11 @@ public static partial class Host
 	}
 
 	// A tap as NGUI's camera sends it to the first such button with a collider: press, release, click; then a frame.
+	// NGUI takes touches within a frame, so a scene that has just loaded first runs its first frame (Start).
 	public static bool Click (string path)
 	{
+		if (loaded)
+			Frames (1);
 		GameObject go = FindAll (path).FirstOrDefault (g => g.collider != null && g.collider.enabled);
 		if (go == null)
 			return false;
