@@ -19,6 +19,7 @@ public static partial class Prefabs
 		Levels ();
 		Characters ();
 		EndlessPieces ();
+		Outfits ();
 	}
 
 	// A sound: an AudioSource with a one-second blank clip; the menu and level music loop.
