@@ -129,10 +129,7 @@ public class CharactorButton : ButtonListenner {
 			//通过场景返回关卡选择
 			int num = int.Parse(scene.Substring(7,1));
 			
-			Hashtable tt=new Hashtable();
-			tt.Add("scene_num",num);
-			
-			scenemanager.SetSceneParams("GameList",tt);
+			scenemanager.SetSceneParams("GameList",num+"/");
 			
 			Application.LoadLevel("GameList");
 		}

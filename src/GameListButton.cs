@@ -87,7 +87,7 @@ public class GameListButton : ButtonListenner {
 			
 			Hashtable tt=new Hashtable();
 			tt.Add("Scene","Character");
-			tt.Add("Data","Scenes/"+scene + button.name.Substring(0,4));
+			tt.Add("Data","Scenes/"+scene + button.name.Substring(0,button.name.IndexOf("_Button")));
 			
 			scenemanager.SetSceneParams("Loading",tt);
 			Application.LoadLevel("Loading");

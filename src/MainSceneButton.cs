@@ -93,7 +93,7 @@ public class MainSceneButton : ButtonListenner {
 		} else if(button.name.Equals("Game2_Button")) {
 			
 			Hashtable tt=new Hashtable();
-			tt.Add("Scene","EndLess");
+			tt.Add("Scene","Endless");
 			
 			scenemanager.SetSceneParams("Loading",tt);
 			Application.LoadLevel("Loading");
