@@ -456,8 +456,8 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		float d = index * itemGap.y * Height () - vectorXY.y;
 		float delta2 = EdgeX () - index * itemGap.x * Width () + vectorXY.x;
 		float d2 = EdgeY () - index * itemGap.y * Height () + vectorXY.y;
-		float x = Mathf.Abs (delta) > Mathf.Abs (delta2) ? delta : delta2;
-		float y = Mathf.Abs (d) > Mathf.Abs (d2) ? d : d2;
+		float x = Mathf.Abs (delta) > Mathf.Abs (delta2) ? -delta2 : delta;
+		float y = Mathf.Abs (d) > Mathf.Abs (d2) ? -d2 : d;
 		// A coroutine is started only while the component is enabled and its GameObject is active;
 		// otherwise the strip does not move.
 		if (enabled && gameObject.active) {
