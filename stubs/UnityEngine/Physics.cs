@@ -1,6 +1,7 @@
 // Stand-in for Unity's physics: colliders with bounds, raycasts against those bounds, and bodies and joints that
 // hold their values. There is no simulation: collision and trigger messages are sent by the host or a test.
 using System.Linq;
+using System.Reflection;
 
 namespace UnityEngine
 {
@@ -69,12 +70,39 @@ namespace UnityEngine
 		internal override Vector3 localSize { get { return new Vector3 (radius * 2, height, radius * 2); } }
 		public bool isGrounded { get { return (collisionFlags & CollisionFlags.Below) != 0; } }
 
-		// Moves the transform by the motion; nothing stops it.
+		// Moves the transform by the motion. A move that does not rise stops on the top of the highest solid collider
+		// below that it reaches or rests on (flags Below), and the mover's scripts get OnControllerColliderHit; nothing
+		// else stops it.
 		public CollisionFlags Move (Vector3 motion)
 		{
-			transform.position += motion;
-			velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
-			collisionFlags = CollisionFlags.None;
+			Bounds b = bounds;
+			Collider ground = null;
+			float top = float.MinValue, skin = 0.01f;
+			foreach (Collider c in Object.FindObjectsOfType (typeof(Collider)).Cast<Collider> ()) {
+				Bounds o = c.bounds;
+				if (motion.y > 0 || c.gameObject == gameObject || !c.enabled || c.isTrigger || o.max.y <= top
+					|| o.max.y > b.min.y + skin || o.max.y < b.min.y + motion.y - skin
+					|| b.min.x + motion.x >= o.max.x || b.max.x + motion.x <= o.min.x || b.min.z + motion.z >= o.max.z || b.max.z + motion.z <= o.min.z)
+					continue;
+				ground = c;
+				top = o.max.y;
+			}
+			Vector3 move = motion;
+			if (ground != null)
+				move.y = top - b.min.y;
+			transform.position += move;
+			velocity = Time.deltaTime > 0 ? move / Time.deltaTime : Vector3.zero;
+			collisionFlags = ground != null ? CollisionFlags.Below : CollisionFlags.None;
+			if (ground != null) {
+				var hit = new ControllerColliderHit { controller = this, collider = ground, normal = Vector3.up, moveDirection = motion.normalized };
+				hit.point = new Vector3 (bounds.center.x, top, bounds.center.z);
+				foreach (Component s in gameObject.components.ToArray ()) {
+					MethodInfo m = s is MonoBehaviour ? Messages.Find (s.GetType (), "OnControllerColliderHit") : null;
+					// Unity calls only a handler that takes a ControllerColliderHit.
+					if (m != null && m.GetParameters ().Length == 1 && m.GetParameters () [0].ParameterType == typeof(ControllerColliderHit))
+						Messages.Call (s, m, hit);
+				}
+			}
 			return collisionFlags;
 		}
 	}
