@@ -66,7 +66,7 @@ public class CarController2 : MonoBehaviour {
         game = GameController.instance; 
 		// The joint and both effects are set up only outside low mode, so hurt and the LateUpdate
 		// branch check game.low before touching them.
-		if(!game.low)
+		if(game!=null && !game.low)
 			GetComponent<FixedJoint>().connectedBody = body.rigidbody;
 		
 		landed = false;
@@ -75,7 +75,7 @@ public class CarController2 : MonoBehaviour {
         time = 0;
         first = true;
 		zhuang = false;
-		if(!game.low){
+		if(game!=null && !game.low){
 		hurt_effect = game.InitResources("Effects/HurtEffect");
         landed_effect = game.InitResources("Effects/LandedEffect");
 		
