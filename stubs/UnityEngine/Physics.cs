@@ -1,5 +1,6 @@
 // Stand-in for Unity's physics: colliders with bounds, raycasts against those bounds, and bodies and joints that
-// hold their values. There is no simulation: collision and trigger messages are sent by the host or a test.
+// hold their values. There is no simulation: collision and trigger messages are sent by the host or a test, but for
+// the ground a CharacterController's Move lands on.
 using System.Linq;
 using System.Reflection;
 
