@@ -220,7 +220,7 @@ namespace UnityEngine
 			assets [path] = asset;
 		}
 
-		public static Object Load (string path) { return Load (path, typeof(GameObject)); }
+		public static Object Load (string path) { return Load (path, typeof(Object)); }
 		public static Object Load (string path, Type type)
 		{
 			Object found;
