@@ -148,7 +148,7 @@ namespace UnityEngine
 	{
 		public const int DefaultRaycastLayers = ~4;
 
-		// The nearest active collider whose bounds the ray crosses within the distance, on the layers of the mask.
+		// The nearest active collider whose bounds the ray enters within the distance, on the layers of the mask.
 		public static bool Raycast (Ray ray, out RaycastHit hit, float distance, int layerMask)
 		{
 			hit = new RaycastHit ();
@@ -157,8 +157,9 @@ namespace UnityEngine
 				float d;
 				if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0)
 					continue;
+				// As in Unity, a collider that holds the ray's origin is not hit.
 				Bounds b = c.bounds;
-				if (!b.IntersectRay (ray, out d) || d > distance || d >= best)
+				if (b.Contains (ray.origin) || !b.IntersectRay (ray, out d) || d > distance || d >= best)
 					continue;
 				best = d;
 				Vector3 p = ray.GetPoint (d), n = Vector3.zero;
