@@ -120,6 +120,8 @@ namespace UnityEngine
 		static GameObject Copy (GameObject src, Transform parent, Dictionary<Object, Object> map)
 		{
 			var go = new GameObject (src.name, true);
+			// The copy sleeps while it is built; Clone wakes it once every field is copied.
+			go.asset = parent == null;
 			go.tag = src.tag;
 			go.layer = src.layer;
 			go.activeSelf = src.activeSelf;
