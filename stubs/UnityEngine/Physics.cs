@@ -162,14 +162,17 @@ namespace UnityEngine
 				if (b.Contains (ray.origin) || !b.IntersectRay (ray, out d) || d > distance || d >= best)
 					continue;
 				best = d;
-				Vector3 p = ray.GetPoint (d), n = Vector3.zero;
-				for (int i = 0; i < 3; i++) {
-					if (Mathf.Abs (p [i] - b.max [i]) < 1e-4f)
-						n [i] = 1;
-					else if (Mathf.Abs (p [i] - b.min [i]) < 1e-4f)
-						n [i] = -1;
-				}
-				hit = new RaycastHit { point = p, normal = n.normalized, distance = d, collider = c };
+				// The normal of the face the ray enters by: the slab it enters last (an edge is not a slope).
+				Vector3 n = Vector3.zero;
+				int axis = 0;
+				float entry = float.MinValue;
+				for (int i = 0; i < 3; i++)
+					if (Mathf.Abs (ray.direction [i]) > 1e-8f && ((ray.direction [i] > 0 ? b.min [i] : b.max [i]) - ray.origin [i]) / ray.direction [i] > entry) {
+						entry = ((ray.direction [i] > 0 ? b.min [i] : b.max [i]) - ray.origin [i]) / ray.direction [i];
+						axis = i;
+					}
+				n [axis] = ray.direction [axis] > 0 ? -1 : 1;
+				hit = new RaycastHit { point = ray.GetPoint (d), normal = n, distance = d, collider = c };
 			}
 			return hit.collider != null;
 		}
