@@ -147,7 +147,7 @@ public class PlayingButtonListenner : UIButtonListenner
 	
 		public void si ()
 		{
-				if (game.freshman)
+				if (game.freshman || game.low)
 						return;
 				TweenAlpha t = lifes [life - 1].GetComponent<TweenAlpha> ();
 				t.from = 1;
