@@ -14,7 +14,7 @@ public static partial class Prefabs
 		foreach (string s in sounds)
 			Sound (s);
 		for (int i = 1; i <= 4; i++)
-			foreach (string s in new[] { "Music_Playing_", "Effect_booster", "Effect_hit_", "Effect_jump_", "Effect_scream_" })
+			foreach (string s in new[] { "Music_Playing_", "Effect_booster", "Effect_hit_0", "Effect_jump_0", "Effect_scream_0" })
 				Sound (s + i);
 		Levels ();
 		Characters ();
