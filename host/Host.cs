@@ -111,27 +111,49 @@ public static partial class Host
 	// that listen (those with FingerListenner).
 	public static void Swipe (float x1, float y1, float x2, float y2)
 	{
-		FingerGestures.Finger f = FingerGestures.GetFinger (0);
+		Lift (Hold (x1, y1, x2, y2));
+	}
+
+	// A finger (the first one that is up) put down and moved in steps to the end point, where it stays down. As on a
+	// device, a touch is also mouse button 0 (Input.anyKeyDown).
+	public static FingerGestures.Finger Hold (float x1, float y1, float x2, float y2)
+	{
+		FingerGestures.Finger f = FingerGestures.instance.fingers.First (g => !g.IsDown);
 		f.IsDown = true;
 		f.StartPosition = f.Position = new Vector2 (x1, y1);
-		Input.touchCount = 1;
-		Finger (new FingerDownEvent ());
+		Input.touchCount++;
+		Input.Press ("Mouse0");
+		Finger (f, new FingerDownEvent ());
 		Frames (1);
 		for (int i = 1; i <= 4; i++) {
 			f.Position = new Vector2 (x1 + (x2 - x1) * i / 4, y1 + (y2 - y1) * i / 4);
-			Finger (new FingerMotionEvent ());
+			Finger (f, new FingerMotionEvent ());
 			Frames (1);
 		}
-		f.IsDown = false;
-		Input.touchCount = 0;
-		Finger (new FingerUpEvent ());
-		Frames (1);
+		return f;
 	}
 
-	static void Finger (FingerEvent e)
+	// The finger lifted: the scripts' next Update finds it up, then FingerGestures reports it.
+	public static void Lift (FingerGestures.Finger f)
 	{
-		e.Finger = FingerGestures.GetFinger (0);
-		e.Position = e.Finger.Position;
+		f.IsDown = false;
+		if (--Input.touchCount == 0)
+			Input.Release ("Mouse0");
+		Frames (1);
+		Finger (f, new FingerUpEvent ());
+	}
+
+	// Every finger that is down, lifted.
+	public static void Lift ()
+	{
+		foreach (FingerGestures.Finger f in FingerGestures.instance.fingers.Where (g => g.IsDown).ToArray ())
+			Lift (f);
+	}
+
+	static void Finger (FingerGestures.Finger f, FingerEvent e)
+	{
+		e.Finger = f;
+		e.Position = f.Position;
 		string message = e is FingerDownEvent ? "OnFingerDown" : e is FingerUpEvent ? "OnFingerUp" : "OnFingerMove";
 		foreach (FingerListenner l in UnityEngine.Object.FindObjectsOfType (typeof(FingerListenner)))
 			l.SendMessage (message, e, SendMessageOptions.DontRequireReceiver);

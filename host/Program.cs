@@ -6,7 +6,7 @@ using Privedex.Constant;
 using UnityEngine;
 
 // Reads typed commands on stdin and prints what changed after each:
-//   click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | frames N | quit
+//   click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | quit
 // NAME is an object's name or the end of its path ("parent/child"); a key is a KeyCode name or a button ("Jump").
 public static class Program
 {
@@ -17,7 +17,7 @@ public static class Program
 	{
 		string data = args.Length > 0 ? args [0] : Path.Combine (Environment.GetFolderPath (Environment.SpecialFolder.LocalApplicationData), "game-data");
 		Debug.output = TextWriter.Null;
-		Host.Launch (data);
+		Host.Launch (data, args.Length > 1 ? args [1] : "Main");
 		Host.Frames (2);
 		Report ();
 		string line;
@@ -40,13 +40,19 @@ public static class Program
 			case "swipe":
 				Host.Swipe (float.Parse (w [1]), float.Parse (w [2]), float.Parse (w [3]), float.Parse (w [4]));
 				break;
+			case "hold":
+				Host.Hold (float.Parse (w [1]), float.Parse (w [2]), float.Parse (w [3]), float.Parse (w [4]));
+				break;
+			case "lift":
+				Host.Lift ();
+				break;
 			case "frames":
 				Host.Frames (int.Parse (w [1]));
 				break;
 			case "quit":
 				return 0;
 			default:
-				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | frames N | quit");
+				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | quit");
 				continue;
 			}
 			Host.Frames (1);
