@@ -228,18 +228,13 @@ public static partial class Prefabs
 		return clip;
 	}
 
-	// The characters (the same rig for each), their outfits' materials and the effects that follow them.
+	// The characters (the same rig for each) and the effects that follow them.
 	static void Characters ()
 	{
 		GameObject high = Character (false), low = Character (true);
 		for (int c = 1; c <= 4; c++) {
 			Resources.Register ("Character/character_0" + c, high);
 			Resources.Register ("Character_low/character_0" + c, low);
-			for (int n = 1; n <= 3; n++) {
-				Material m = new Material ();
-				m.name = "cloth_" + c + "_" + n;
-				Resources.Register ("Character/Cloth/" + c + "/" + n, m);
-			}
 		}
 		GameObject splash = Part ("Splash", null);
 		splash.AddComponent<DestroyInTime> ();
