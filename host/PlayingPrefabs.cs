@@ -315,35 +315,3 @@ public static partial class Prefabs
 		return bone;
 	}
 }
-
-// The finish line on "E": the level prefabs' script that the sources lack (GameController.Win and its win field have
-// no caller in src/). The player who reaches it stands there and wins.
-public class Goal : MonoBehaviour
-{
-	void OnTriggerEnter (Collider other)
-	{
-		GameController game = GameController.instance;
-		if (!game.isReplay) {
-			game.win = transform;
-			game.Win ();
-		}
-	}
-}
-
-// A star on the course, also a script the sources lack (GameController.getStar and its star field, which a restart
-// shows again, have no caller in src/): the player who touches it picks it up.
-public class Pickup : MonoBehaviour
-{
-	void Awake ()
-	{
-		GameController.instance.star = gameObject;
-	}
-
-	void OnTriggerEnter (Collider other)
-	{
-		if (!GameController.instance.isReplay) {
-			GameController.instance.getStar ();
-			gameObject.active = false;
-		}
-	}
-}
