@@ -3,35 +3,13 @@ using UnityEngine;
 public static partial class Scenes
 {
 	// A level: GameController (with FingerListenner) builds the course and the player from Resources in its Awake, so
-	// what the player's and the level's scripts reach there (the replay recorder, the guide that shows while the
-	// guide is on) is made before it. PlayingButtonListenner on the UI root drives the pages, made before it. The low
+	// what the player's and the level's scripts reach there (the guide that shows while the guide is on, the replay
+	// recorder) is made before it. PlayingButtonListenner on the UI root drives the pages, made before it. The low
 	// tier has only the pause page and the fade to black.
 	static void Playing (bool low)
 	{
-		Common ();
-		Add<Contacts> (Obj ("Contacts"));
-		GameObject view = Obj ("Main Camera");
-		view.tag = "MainCamera";
-		Add<Camera> (view);
-		Add<SmoothFollow> (view);
-		Add<Camera> (Obj ("uiCamera"));
-		ReplayController replay = Add<ReplayController> (Obj ("ReplayController"));
-		GameObject expression = Obj ("expression", null, false);
-		Add<MeshRenderer> (expression);
-		Expression face = Add<Expression> (expression);
-		face.a = 0.3f;
-		face.b = 1;
-		face.c = 1.5f;
 		GameObject gamePage = low ? null : GamePage ();
-		GameObject controller = Obj ("GameController");
-		GameController game = Add<GameController> (controller);
-		Add<FingerListenner> (controller);
-		game.low = low;
-		game.replay = replay;
-		game.e = new[] { expression };
-		game.cp = Add<CPManager> (Obj ("CPManager"));
-		game.check_manager = Add<CheckManager> (Obj ("CheckManager"));
-		game.follow_background = Add<FollowBackground> (Obj ("sky"));
+		GameController game = Controller (low);
 		Add<Test> (Obj ("Test"));
 		GameObject buttons = Obj ("ButtonController");
 		ButtonController pad = Add<ButtonController> (buttons);
@@ -55,8 +33,38 @@ public static partial class Scenes
 			ui.pause = pause;
 			ui.black = fade;
 		} else
-			ui = Pages (root, gamePage, replay);
+			ui = Pages (root, gamePage, game.replay);
 		game.ui = ui;
+	}
+
+	// What a level's GameController reaches in its Awake (the contact messages, the camera, the replay recorder, the
+	// face), then GameController with FingerListenner and its managers.
+	static GameController Controller (bool low)
+	{
+		Common ();
+		Add<Contacts> (Obj ("Contacts"));
+		GameObject view = Obj ("Main Camera");
+		view.tag = "MainCamera";
+		Add<Camera> (view);
+		Add<SmoothFollow> (view);
+		Add<Camera> (Obj ("uiCamera"));
+		ReplayController replay = Add<ReplayController> (Obj ("ReplayController"));
+		GameObject expression = Obj ("expression", null, false);
+		Add<MeshRenderer> (expression);
+		Expression face = Add<Expression> (expression);
+		face.a = 0.3f;
+		face.b = 1;
+		face.c = 1.5f;
+		GameObject controller = Obj ("GameController");
+		GameController game = Add<GameController> (controller);
+		Add<FingerListenner> (controller);
+		game.low = low;
+		game.replay = replay;
+		game.e = new[] { expression };
+		game.cp = Add<CPManager> (Obj ("CPManager"));
+		game.check_manager = Add<CheckManager> (Obj ("CheckManager"));
+		game.follow_background = Add<FollowBackground> (Obj ("sky"));
+		return game;
 	}
 
 	// The time, the lives (life_01 to life_10), the booster button and the pause button; the swipe guide.
@@ -97,24 +105,8 @@ public static partial class Scenes
 		replay.play = Obj ("play", replayPage);
 		replay.stop = Obj ("stop", replayPage);
 
-		GameObject checkout = Obj ("CheckoutPage");
-		foreach (string l in new[] { "coin_text", "time_text", "end_text" })
-			Label (l, checkout);
-		Obj ("win", checkout);
-		Obj ("failed", checkout);
-		for (int i = 1; i <= 3; i++) {
-			GameObject slot = Obj ("slot_" + i, checkout);
-			GameObject star = Obj ("star_a_" + i, slot);
-			Add<UISprite> (star);
-			Add<UIAnchor> (star);
-			Clip (Add<Animation> (star), "Day1", 0.5f);
-			Add<UISprite> (Obj ("star_b_" + i, slot));
-		}
-		foreach (string b in new[] { "Restart", "Next", "Back", "ItemShopOpen" })
-			Button (b, checkout);
-		yindaodaoju guide = Add<yindaodaoju> (Obj ("daoju_guide", checkout));
-		CheckoutPage check = Add<CheckoutPage> (checkout);
-		check.time2 = Label ("time_title", checkout);
+		CheckoutPage check = Checkout ("Restart", "Next", "Back", "ItemShopOpen");
+		GameObject checkout = check.gameObject;
 
 		GameObject revive = Obj ("ResurrectionPage");
 		Button ("Resurrection_Yes", revive);
@@ -163,12 +155,37 @@ public static partial class Scenes
 		ui.last_level = last;
 		ui.item_information = info;
 		ui.ItemShop = itemShop;
-		ui.y = guide;
+		ui.y = checkout.GetComponentInChildren<yindaodaoju> ();
 		ui.shop = shop;
 		ui.cash = Find ("tab_cash").GetComponent<ShopOpen> ();
 		ui.diamond = Find ("tab_diamond").GetComponent<ShopOpen> ();
 		ui.power = Find ("tab_power").GetComponent<ShopOpen> ();
 		return ui;
+	}
+
+	// The checkout: its labels, the win and failed marks, three star slots (star_a_n plays "Day1" when it shows), the
+	// buttons and the booster guide.
+	static CheckoutPage Checkout (params string[] buttons)
+	{
+		GameObject checkout = Obj ("CheckoutPage");
+		foreach (string l in new[] { "coin_text", "time_text", "end_text" })
+			Label (l, checkout);
+		Obj ("win", checkout);
+		Obj ("failed", checkout);
+		for (int i = 1; i <= 3; i++) {
+			GameObject slot = Obj ("slot_" + i, checkout);
+			GameObject star = Obj ("star_a_" + i, slot);
+			Add<UISprite> (star);
+			Add<UIAnchor> (star);
+			Clip (Add<Animation> (star), "Day1", 0.5f);
+			Add<UISprite> (Obj ("star_b_" + i, slot));
+		}
+		foreach (string b in buttons)
+			Button (b, checkout);
+		Add<yindaodaoju> (Obj ("daoju_guide", checkout));
+		CheckoutPage check = Add<CheckoutPage> (checkout);
+		check.time2 = Label ("time_title", checkout);
+		return check;
 	}
 
 	// A full-screen fade (a sprite and its TweenAlpha) that plays while its page script is enabled.
