@@ -124,7 +124,7 @@ public static partial class Scenes
 		info.name = Label ("item_name", information);
 		info.icon = Add<UISprite> (Obj ("icon", information));
 		Button ("item_tips_ok", information);
-		GameObject itemShop = Obj ("ItemShop");
+		GameObject itemShop = Obj ("ItemShop", null, false);
 		Button ("ItemShop_Close", itemShop);
 		GameObject shop = Shop ();
 
