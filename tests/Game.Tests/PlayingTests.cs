@@ -1,64 +1,10 @@
-using System.Collections;
-using Jalrinor.Scenes;
 using UnityEngine;
 using Xunit;
 
 // The playing scenes' jobs, played through the host with touches, keys and clicks. Stage 1's levels are a platform,
 // a gap to jump and a platform with a star before the end; stages 2 to 4 hold the moving pieces.
-public class PlayingTests : GameTest
+public class PlayingTests : PlayTest
 {
-	GameController game { get { return GameController.instance; } }
-	ThirdPersonController player { get { return game.playerController; } }
-
-	// The level as the Character scene leaves it (stage, level, character, outfit, booster), reached through Loading.
-	void Play (int stage = 1, int level = 1, string scene = "Playing", int character = 1, int cloth = 1, int item = 1, bool replay = false)
-	{
-		Host.Launch (data, "Loading");
-		env.Replay = replay;
-		env.Scene = stage;
-		env.Lv = level;
-		env.Character = character;
-		env.Cloth = cloth;
-		env.Item = item;
-		SceneManager.GetInstance ().SetSceneParams ("Loading", new Hashtable { { "Scene", scene } });
-		Host.Frames (10);
-	}
-
-	// The steering finger held on the left half and swiped right: the player runs.
-	FingerGestures.Finger Run (int frames)
-	{
-		FingerGestures.Finger f = Host.Hold (200, 240, 300, 240);
-		Host.Frames (frames);
-		return f;
-	}
-
-	void At (float x, float y)
-	{
-		Assert.Equal (x, player.transform.position.x, 1);
-		Assert.Equal (y, player.transform.position.y, 1);
-	}
-
-	// From the start over the gap (a tap on the right half jumps) to the finish.
-	void Finish ()
-	{
-		FingerGestures.Finger f = Run (130);
-		Host.Touch (600, 240);
-		for (int i = 0; i < 150 && !player.win; i++)
-			Host.Frames (1);
-		Host.Lift (f);
-	}
-
-	// Running on into the water without jumping, until the fall costs the life.
-	void Fall ()
-	{
-		while (game.gamestart && game.player_die)
-			Host.Frames (1);
-		FingerGestures.Finger f = Run (1);
-		for (int i = 0; i < 300 && !game.player_die; i++)
-			Host.Frames (1);
-		Host.Lift (f);
-	}
-
 	[Fact]
 	public void TheChosenLevelCharacterAndOutfitAreSetUpOnAChainedCourse ()
 	{
