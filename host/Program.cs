@@ -6,12 +6,15 @@ using Privedex.Constant;
 using UnityEngine;
 
 // Reads typed commands on stdin and prints what changed after each:
-//   click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | quit
+//   click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N
+//   | rig keyboard|runner | quit
 // NAME is an object's name or the end of its path ("parent/child"); a key is a KeyCode name or a button ("Jump").
+// rig builds an older player rig (host/Rigs.cs) into the running scene; its position is printed as it changes.
 public static class Program
 {
 	static readonly Dictionary<UILabel, string> shown = new Dictionary<UILabel, string> ();
-	static string scene, money;
+	static string scene, money, place;
+	static Component rig;
 
 	public static int Main (string[] args)
 	{
@@ -49,10 +52,13 @@ public static class Program
 			case "frames":
 				Host.Frames (int.Parse (w [1]));
 				break;
+			case "rig":
+				rig = w.Length > 1 && w [1] == "runner" ? (Component)Rigs.Runner () : Rigs.Keyboard ();
+				break;
 			case "quit":
 				return 0;
 			default:
-				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | quit");
+				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | rig keyboard|runner | quit");
 				continue;
 			}
 			Host.Frames (1);
@@ -63,7 +69,7 @@ public static class Program
 		return 0;
 	}
 
-	// The scene, the visible labels whose text changed, and the player's money and energy.
+	// The scene, the visible labels whose text changed, the player's money and energy, and where a rig is.
 	static void Report ()
 	{
 		if (scene != Application.loadedLevelName) {
@@ -81,5 +87,7 @@ public static class Program
 		string now = string.Format ("coins {0}  diamonds {1}  energy {2}/{3}  stars {4}", e.Cash, e.Diamond, e.Power, e.Max_power, e.Star);
 		if (now != money)
 			Console.WriteLine (money = now);
+		if (rig && rig.name + " at " + rig.transform.position != place)
+			Console.WriteLine (place = rig.name + " at " + rig.transform.position);
 	}
 }
