@@ -1,4 +1,3 @@
-using Privedex.Constant;
 using UnityEngine;
 using Xunit;
 
