@@ -218,11 +218,12 @@ public static partial class Prefabs
 		return bg;
 	}
 
-	static AnimationClip Clip (Animation animation, string name, WrapMode mode)
+	// A blank clip the animation can play by name.
+	internal static AnimationClip Clip (Animation animation, string name, WrapMode mode = WrapMode.Default, float length = 0.5f)
 	{
 		AnimationClip clip = new AnimationClip ();
 		clip.name = name;
-		clip.length = 0.5f;
+		clip.length = length;
 		clip.wrapMode = mode;
 		animation.AddClip (clip, name);
 		return clip;

@@ -117,11 +117,6 @@ public static class Rigs
 
 	static AnimationClip Clip (Animation animation, string name, WrapMode mode = WrapMode.Once)
 	{
-		AnimationClip clip = new AnimationClip ();
-		clip.name = name;
-		clip.length = 1;
-		clip.wrapMode = mode;
-		animation.AddClip (clip, name);
-		return clip;
+		return Prefabs.Clip (animation, name, mode, 1);
 	}
 }

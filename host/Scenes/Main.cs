@@ -137,18 +137,10 @@ public static partial class Scenes
 		Add<UISprite> (Obj ("icon", all));
 		GameObject received = Obj ("received", item);
 		Add<UISprite> (received);
-		Clip (Add<Animation> (received), "Day1", 0.5f);
+		Prefabs.Clip (Add<Animation> (received), "Day1");
 		Obj ("mask", item);
 		Obj ("out", item);
 		Add<NGUIDateRewardItem> (item);
-	}
-
-	static void Clip (Animation animation, string name, float length)
-	{
-		AnimationClip clip = new AnimationClip ();
-		clip.name = name;
-		clip.length = length;
-		animation.AddClip (clip, name);
 	}
 
 	// The shop: coin, diamond and energy tabs (NGUIToggleGroup), their pages, and the "+N" notice.

@@ -177,7 +177,7 @@ public static partial class Scenes
 			GameObject star = Obj ("star_a_" + i, slot);
 			Add<UISprite> (star);
 			Add<UIAnchor> (star);
-			Clip (Add<Animation> (star), "Day1", 0.5f);
+			Prefabs.Clip (Add<Animation> (star), "Day1");
 			Add<UISprite> (Obj ("star_b_" + i, slot));
 		}
 		foreach (string b in buttons)
