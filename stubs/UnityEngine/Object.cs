@@ -104,7 +104,6 @@ namespace UnityEngine
 		{
 			GameObject root = Copy (src, null, map);
 			root.name = src.name + "(Clone)";
-			root.asset = true;
 			foreach (var pair in map)
 				if (pair.Key is Component && !(pair.Key is Transform))
 					CopyFields ((Component)pair.Key, (Component)pair.Value, map);
@@ -149,7 +148,7 @@ namespace UnityEngine
 				foreach (FieldInfo f in type.GetFields (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)) {
 					if (f.IsInitOnly || f.IsDefined (typeof(NonSerializedAttribute), false))
 						continue;
-					if (engine ? f.IsDefined (typeof(NonSerializedAttribute), false) : !f.IsPublic && !f.IsDefined (typeof(SerializeField), false))
+					if (!engine && !f.IsPublic && !f.IsDefined (typeof(SerializeField), false))
 						continue;
 					if (type == typeof(Behaviour) && f.Name != "enabledField" || type == typeof(MonoBehaviour))
 						continue;
