@@ -122,9 +122,12 @@ public static partial class Host
 	}
 
 	// A finger (the first one that is up) put down and moved in steps to the end point, where it stays down. As on a
-	// device, a touch is also mouse button 0 (Input.anyKeyDown).
+	// device, a touch is also mouse button 0 (Input.anyKeyDown). As with a click, a scene that has just loaded first
+	// runs its first frame.
 	public static FingerGestures.Finger Hold (float x1, float y1, float x2, float y2)
 	{
+		if (loaded)
+			Frames (1);
 		FingerGestures.Finger f = FingerGestures.instance.fingers.First (g => !g.IsDown);
 		f.IsDown = true;
 		f.StartPosition = f.Position = new Vector2 (x1, y1);

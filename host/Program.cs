@@ -7,13 +7,15 @@ using UnityEngine;
 
 // Reads typed commands on stdin and prints what changed after each:
 //   click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N
-//   | rig keyboard|runner | quit
+//   | rig keyboard|runner | android METHOD [ARG] | quit
 // NAME is an object's name or the end of its path ("parent/child"); a key is a KeyCode name or a button ("Jump").
 // rig builds an older player rig (host/Rigs.cs) into the running scene; its position is printed as it changes.
+// android sends METHOD (with ARG) to the "AndroidReceiver" object, as the Java side does.
 public static class Program
 {
 	static readonly Dictionary<UILabel, string> shown = new Dictionary<UILabel, string> ();
-	static string scene, money, place;
+	static string scene, money, place, music;
+	static int javaCalls;
 	static Component rig;
 
 	public static int Main (string[] args)
@@ -55,10 +57,13 @@ public static class Program
 			case "rig":
 				rig = w.Length > 1 && w [1] == "runner" ? (Component)Rigs.Runner () : Rigs.Keyboard ();
 				break;
+			case "android":
+				GameObject.Find ("AndroidReceiver").SendMessage (w [1], w.Length > 2 ? w [2] : null);
+				break;
 			case "quit":
 				return 0;
 			default:
-				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | rig keyboard|runner | quit");
+				Console.WriteLine ("commands: click NAME | key NAME | touch X Y | swipe X1 Y1 X2 Y2 | hold X1 Y1 X2 Y2 | lift | frames N | rig keyboard|runner | android METHOD [ARG] | quit");
 				continue;
 			}
 			Host.Frames (1);
@@ -69,7 +74,8 @@ public static class Program
 		return 0;
 	}
 
-	// The scene, the visible labels whose text changed, the player's money and energy, and where a rig is.
+	// The scene, the visible labels whose text changed, the player's money and energy, where a rig is, the music that
+	// plays, the Java calls made since the last report and the scripts' errors.
 	static void Report ()
 	{
 		if (scene != Application.loadedLevelName) {
@@ -89,5 +95,15 @@ public static class Program
 			Console.WriteLine (money = now);
 		if (rig && rig.name + " at " + rig.transform.position != place)
 			Console.WriteLine (place = rig.name + " at " + rig.transform.position);
+		string playing = string.Join (", ", UnityEngine.Object.FindObjectsOfType (typeof(AudioSource)).Cast<AudioSource> ()
+			.Where (a => a.isPlaying && a.name.StartsWith ("Music")).Select (a => a.name));
+		if (playing != music && (music = playing) != "")
+			Console.WriteLine ("  music: " + music);
+		foreach (string call in AndroidJavaObject.calls.Skip (javaCalls))
+			Console.WriteLine ("  android: " + call);
+		javaCalls = AndroidJavaObject.calls.Count;
+		foreach (Exception error in Engine.errors)
+			Console.WriteLine ("error: " + error.GetType ().Name + ": " + error.Message + " " + error.StackTrace.Split ('\n') [0].Trim ());
+		Engine.errors.Clear ();
 	}
 }

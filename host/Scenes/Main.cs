@@ -82,11 +82,16 @@ public static partial class Scenes
 		Add<yindao2> (Obj ("daily_guide", daily)).ui = main;
 	}
 
-	// The objects every scene has: the sound manager and the receiver of the Android side's messages.
+	// The objects every scene has: the sound manager, the receiver of the Android side's messages and the store's
+	// receiver. The first sound manager is kept across scene loads; a later scene's copy hands it the music switch.
 	static void Common ()
 	{
-		Add<AudioManager> (Obj ("AudioManager"));
+		GameObject audio = Obj ("AudioManager");
+		if (Object.FindObjectOfType (typeof(AudioManager)) == null)
+			Object.DontDestroyOnLoad (audio);
+		Add<AudioManager> (audio);
 		Add<AndroidReceiver> (Obj ("AndroidReceiver"));
+		Add<NGUIDebug> (Obj ("_NGUI Debug"));
 	}
 
 	static GameObject Find (string name)

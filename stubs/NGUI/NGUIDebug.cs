@@ -6,7 +6,7 @@ public class NGUIDebug : MonoBehaviour
 {
 	static NGUIDebug instance;
 
-	// The "_NGUI Debug" object, made on first use and kept across scenes.
+	// The scene's "_NGUI Debug" object, or one made on first use and kept across scenes.
 	public static NGUIDebug mInstance {
 		get {
 			if (instance == null) {
@@ -16,6 +16,12 @@ public class NGUIDebug : MonoBehaviour
 			}
 			return instance;
 		}
+	}
+
+	void Awake ()
+	{
+		if (instance == null)
+			instance = this;
 	}
 
 	public void ShowBanner ()

@@ -15,6 +15,9 @@ namespace UnityEngine
 		internal static string pendingLevel;
 		internal static bool building;
 
+		// The exceptions the scripts threw, logged as Unity logs them while the frame goes on; the host reads them.
+		public static readonly List<Exception> errors = new List<Exception> ();
+
 		// Builds the named scene's root objects; set by the host.
 		public static Action<string> sceneBuilder;
 
@@ -97,6 +100,7 @@ namespace UnityEngine
 			Application.quit = false;
 			PlayerPrefs.values = null;
 			AndroidJavaObject.calls.Clear ();
+			errors.Clear ();
 			SystemInfo.Reset ();
 		}
 	}
@@ -252,6 +256,11 @@ namespace UnityEngine
 		public static void Log (object message) { output.WriteLine (message); }
 		public static void LogWarning (object message) { output.WriteLine ("Warning: " + message); }
 		public static void LogError (object message) { output.WriteLine ("Error: " + message); }
+		public static void LogException (Exception exception)
+		{
+			output.WriteLine (exception);
+			Engine.errors.Add (exception);
+		}
 	}
 
 	public static class Screen

@@ -375,7 +375,8 @@ namespace UnityEngine
 		}
 	}
 
-	// Finds and calls a named method on a GameObject's scripts, private ones included.
+	// Finds and calls a named method on a GameObject's scripts, private ones included. An exception the method throws
+	// is logged and the caller goes on, as in Unity.
 	static class Messages
 	{
 		static readonly Dictionary<KeyValuePair<Type, string>, MethodInfo> cache = new Dictionary<KeyValuePair<Type, string>, MethodInfo> ();
@@ -398,8 +399,8 @@ namespace UnityEngine
 			try {
 				return m.Invoke (target, m.GetParameters ().Length == 0 ? null : new[] { value });
 			} catch (TargetInvocationException e) {
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture (e.InnerException).Throw ();
-				throw;
+				Debug.LogException (e.InnerException);
+				return null;
 			}
 		}
 
@@ -538,7 +539,14 @@ namespace UnityEngine
 			waitFor = null;
 			while (stack.Count > 0) {
 				IEnumerator top = stack.Peek ();
-				if (!top.MoveNext ()) {
+				bool more;
+				try {
+					more = top.MoveNext ();
+				} catch (Exception e) {
+					Debug.LogException (e);
+					break;
+				}
+				if (!more) {
 					stack.Pop ();
 					continue;
 				}

@@ -78,12 +78,16 @@ public class CharacterTests : MenuTest
 	}
 
 	[Fact]
-	public void NextSpendsEnergyAndStartsTheRun ()
+	public void NextSpendsEnergyAndStartsTheRunAndItsMusic ()
 	{
 		ToCharacter ();
-		Go ("next");
+		Click ("next");
+		Host.Frames (1);
 		Assert.Equal ("Playing", Application.loadedLevelName);
 		Assert.Equal (9, env.Power);
+		Host.Touch (600, 240);
+		Assert.True (GameController.instance.gamestart);
+		Assert.Equal (new[] { false, true }, new[] { Host.Find ("Music_Menu").audio.isPlaying, Host.Find ("Music_Playing_1").audio.isPlaying });
 	}
 
 	[Fact]

@@ -35,9 +35,11 @@ public abstract class GameTest : IDisposable
 		return Host.Find (path).GetComponent<UILabel> ().text;
 	}
 
+	// The engine logs a script's exception and goes on, so a test fails on any it logged.
 	public void Dispose ()
 	{
 		if (Directory.Exists (data))
 			Directory.Delete (data, true);
+		Assert.Empty (Engine.errors);
 	}
 }

@@ -9,7 +9,6 @@ public class StoreTests : GameTest
 	public void APaidAnswerGrantsThePack ()
 	{
 		Launch ();
-		Assert.NotNull (NGUIDebug.mInstance);
 		GameObject store = GameObject.Find ("_NGUI Debug");
 		store.SendMessage ("paySuccess", "com.iap.diamond2");
 		store.SendMessage ("paySuccess", "com.iap.powerMax");
