@@ -7,6 +7,13 @@ public class AndroidReceiver : MonoBehaviour {
     private void Awake() {
         environment = MyEnvironment.GetInstance();
     }
+    private void Update() {
+        MyAchievement.GetInstance().Once_time = Time.time;
+        MyAchievement.GetInstance().Total_time += Time.deltaTime;
+        if (environment.Power < environment.Max_power) {
+            environment.Power_time += Time.deltaTime;
+        }
+    }
     private void Purchase(string id) {
         GGManager.Log("Purchase:" + id);
 

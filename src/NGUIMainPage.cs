@@ -157,6 +157,7 @@ public class NGUIMainPage : UIButtonListenner {
 				daily_days = data.ReadInt ("server_Continue_Days");
 				DateTime n_date = new DateTime (n_year, n_month, n_day);
 				double date_dis = MyUtil.DateDiffDay (down_date, n_date);
+				MyAchievement.GetInstance ().No_game_days = (int)date_dis;
 				if (date_dis > 0) {
 					if (date_dis == 1) {
 						daily_days ++;
@@ -186,6 +187,7 @@ public class NGUIMainPage : UIButtonListenner {
 			data.WriteFile("server_time_month",down_month);
 			data.WriteFile("server_time_day",down_day);
 			data.WriteFile("server_Continue_Days",daily_days);
+			MyAchievement.GetInstance().Continuous_days=daily_days;
 
 			if(daily_days!=7&&week.have==1&&!environment.other_week){
 				environment.other_week=true;

@@ -45,6 +45,7 @@ public class MainTests : GameTest
 		Launch ();
 		Click ("get_daily_reward");
 		Assert.Equal (1150, env.Cash);
+		Assert.Equal (3, MyAchievement.GetInstance ().No_game_days);
 		Assert.False (Host.Click ("get_daily_reward"));
 		Launch ();
 		Assert.Null (Host.Find ("DateAwardPage"));
@@ -62,6 +63,7 @@ public class MainTests : GameTest
 		Assert.Equal (1, env.getCloth (1, 3).have);
 		Assert.Equal (1000, env.Cash);
 		Assert.Equal ("7", FileUtils.getInstance ().ReadFile ("server_Continue_Days"));
+		Assert.Equal (1, env.getAchievement (4).complete);
 	}
 
 	[Fact]

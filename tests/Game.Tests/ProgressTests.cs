@@ -56,4 +56,15 @@ public class ProgressTests : GameTest
 		stage.refresh ();
 		Assert.Equal (1, stage.num);
 	}
+
+	[Fact]
+	public void PlayTimeAndEnergyGrowWithTheGamesTime ()
+	{
+		Launch ();
+		env.Power = 5;
+		Host.Frames (9010);
+		Assert.Equal (1, env.getAchievement (2).complete);
+		Assert.Equal (300, (int)MyAchievement.GetInstance ().Total_time);
+		Assert.Equal (6, env.Power);
+	}
 }
