@@ -99,6 +99,13 @@ public class NGUIToggle : MonoBehaviour
             audio = Jalrinor.Cs.SingletonScript<AudioManager>.Instance;
         audio.click();
 
+        if (voice)
+        {
+            audio.Toggle();
+            OnEnable();
+            return;
+        }
+
         if (group == null || !group.isRadio)
         {
             if (isShow)

@@ -98,6 +98,10 @@ public class MainTests : GameTest
 		Click ("Settings_Button");
 		Assert.NotNull (Host.Find ("sound/off"));
 		Assert.Null (Host.Find ("sound/on"));
+		Click ("voice/off");
+		Assert.True (env.Voice);
+		Assert.Equal (Vector3.zero, Host.Find ("AudioManager").transform.position);
+		Assert.NotNull (Host.Find ("voice/on"));
 		Click ("Help_button");
 		Click ("help_close");
 		Assert.Null (Host.Find ("Hlep"));
