@@ -421,7 +421,8 @@ public class NGUIMainPage : UIButtonListenner {
 			
 			int a=(60-h.Seconds);
 			int b = (60-h.Minutes)-(a==60?0:1);
-			int c = (48-h.Hours)-(b==60?0:1);
+			int c = (48-(int)h.TotalHours)-(b==60?0:1);
+			a%=60; b%=60;
 			
 			
 			string hour=""+c;

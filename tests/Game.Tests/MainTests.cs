@@ -112,6 +112,7 @@ public class MainTests : GameTest
 	{
 		Launch ();
 		Click ("Purchase_Button");
+		Assert.Equal ("48:00:00", Text ("time"));
 		Click ("purchase_buy");
 		Assert.NotNull (Host.Find ("page_diamond"));
 		Assert.Null (Host.Find ("page_cash"));
@@ -121,6 +122,10 @@ public class MainTests : GameTest
 		Click ("purchase_buy");
 		Assert.Equal (new[] { 11000, 50 }, new[] { env.Cash, env.Diamond });
 		Assert.NotNull (Host.Find ("purchase_finish"));
+		Write ("purchase", DateTime.Now.AddSeconds (-108005).Ticks);
+		Launch ();
+		Click ("Purchase_Button");
+		Assert.StartsWith ("17:59:5", Text ("time"));
 	}
 
 	[Fact]
