@@ -34,6 +34,21 @@ public class NGUIToggleGroup : MonoBehaviour
     {
         if (type == 0)
         {
+            environment.onHandleAction += setScene;
+        }
+    }
+
+    void OnDestroy()
+    {
+        environment.onHandleAction -= setScene;
+    }
+
+    void setScene(int scene)
+    {
+        foreach (NGUIToggle toggle in toggles)
+        {
+            if (toggle.num == scene)
+                Choose(toggle);
         }
     }
 

@@ -42,6 +42,9 @@ public class GameListTests : MenuTest
 		Assert.True (Shown ("stage_4/on"));
 		Click ("left");
 		Assert.Equal (3, env.Scene);
+		Assert.True (Shown ("stage_3/on"));
+		Click ("stage_4/off");
+		Assert.Equal (4, env.Scene);
 	}
 
 	[Fact]
