@@ -49,6 +49,9 @@ public class CharacterTests : MenuTest
 		Click ("fast_buy_yes");
 		Assert.Equal (0, env.getCloth (1, 3).have);
 		Assert.True (Shown ("shop/page_cash"));
+		ToCharacter ();
+		Go ("next");
+		Assert.StartsWith ("cloth_1_2", GameController.instance.playerController.GetComponentInChildren<SkinnedMeshRenderer> ().material.name);
 	}
 
 	[Fact]

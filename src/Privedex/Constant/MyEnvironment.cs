@@ -381,6 +381,7 @@ namespace Privedex.Constant
 					clothes [j] = data.ReadInt ("jilu:clothes_" + j);
 				}
 			}
+			cloth = clothes [character];
 			if (data.ReadFile ("daojujilu") != null) {
 				item = data.ReadInt ("daojujilu");
 			}
