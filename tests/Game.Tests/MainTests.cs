@@ -45,6 +45,7 @@ public class MainTests : GameTest
 		Launch ();
 		Click ("get_daily_reward");
 		Assert.Equal (1150, env.Cash);
+		Assert.Equal (3, MyAchievement.GetInstance ().No_game_days);
 		Assert.False (Host.Click ("get_daily_reward"));
 		Launch ();
 		Assert.Null (Host.Find ("DateAwardPage"));
@@ -62,6 +63,7 @@ public class MainTests : GameTest
 		Assert.Equal (1, env.getCloth (1, 3).have);
 		Assert.Equal (1000, env.Cash);
 		Assert.Equal ("7", FileUtils.getInstance ().ReadFile ("server_Continue_Days"));
+		Assert.Equal (1, env.getAchievement (4).complete);
 	}
 
 	[Fact]
@@ -96,6 +98,10 @@ public class MainTests : GameTest
 		Click ("Settings_Button");
 		Assert.NotNull (Host.Find ("sound/off"));
 		Assert.Null (Host.Find ("sound/on"));
+		Click ("voice/off");
+		Assert.True (env.Voice);
+		Assert.Equal (Vector3.zero, Host.Find ("AudioManager").transform.position);
+		Assert.NotNull (Host.Find ("voice/on"));
 		Click ("Help_button");
 		Click ("help_close");
 		Assert.Null (Host.Find ("Hlep"));
@@ -106,6 +112,7 @@ public class MainTests : GameTest
 	{
 		Launch ();
 		Click ("Purchase_Button");
+		Assert.Equal ("48:00:00", Text ("time"));
 		Click ("purchase_buy");
 		Assert.NotNull (Host.Find ("page_diamond"));
 		Assert.Null (Host.Find ("page_cash"));
@@ -115,6 +122,10 @@ public class MainTests : GameTest
 		Click ("purchase_buy");
 		Assert.Equal (new[] { 11000, 50 }, new[] { env.Cash, env.Diamond });
 		Assert.NotNull (Host.Find ("purchase_finish"));
+		Write ("purchase", DateTime.Now.AddSeconds (-108005).Ticks);
+		Launch ();
+		Click ("Purchase_Button");
+		Assert.StartsWith ("17:59:5", Text ("time"));
 	}
 
 	[Fact]
