@@ -34,6 +34,7 @@ public class ReplayController : MonoBehaviour {
 	}
 	
 	public void Init() {
+		this.time.Clear();
 		foreach (GameObject t in this.obstacles) {
 			Record r = new Record(t);
 			records.Add(r);

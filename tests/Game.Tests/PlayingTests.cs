@@ -109,7 +109,10 @@ public class PlayingTests : PlayTest
 	[Fact]
 	public void WithTheReplaySwitchOnADeathReplaysItsLastSecondsAndPauses ()
 	{
-		Play (replay: true);
+		Host.Launch (data);
+		env.Replay = true;
+		// The first hold as the level appears, before the recorder's Init.
+		Launch ("Playing");
 		Host.Lift (Run (100));
 		Fall ();
 		Host.Frames (35);
