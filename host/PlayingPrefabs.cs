@@ -169,7 +169,7 @@ public static partial class Prefabs
 		GameObject set = Part ("windmill", lv);
 		set.AddComponent<Reset> ();
 		GameObject wheel = Part ("wheel", set, -57, 1, -2);
-		wheel.AddComponent<zhangai2> ().speed = new Vector3 (0.25f, 0, 0);
+		wheel.AddComponent<zhangai2> ().speed = new Vector3 (0, 0, 0.25f);
 		Box (Part ("blade", wheel), 0, 0, 0.3f, 4, 0, false, 0.3f);
 		GameObject car = Box (Part ("car", set, -59, 0.5f, 0), 0, 0, 1, 1, 0, false, 1);
 		Car drive = car.AddComponent<Car> ();

@@ -278,6 +278,12 @@ public class PlayingTests : PlayTest
 		Host.Frames (35);
 		Assert.True (Host.Find ("float0").rigidbody.isKinematic);
 		Assert.Equal (-20, Host.Find ("lift").transform.position.x);
+		Host.Touch (600, 240);
+		for (int i = 0; i < 10; i++)
+			Host.Key ("Next");
+		Host.Lift (Run (25));
+		Assert.True (player.transform.position.x < -67.5f);
+		Assert.True (player.isControllable);
 	}
 
 	[Fact]
