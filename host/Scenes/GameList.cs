@@ -106,12 +106,14 @@ public static partial class Scenes
 		Add<GameListButton> (root).used = Find ("1_Scene_Button").GetComponent<UISprite> ();
 	}
 
-	// The older menus' root with "Shop_Button", "Back_Button" and the shop dialog (page buttons and "Shop_Close_Button").
-	static GameObject OldMenu (string name)
+	// The older menus' root with "Shop_Button", "Back_Button" (if asked) and the shop dialog (page buttons and
+	// "Shop_Close_Button").
+	static GameObject OldMenu (string name, bool back = true)
 	{
 		GameObject root = Obj (name);
 		OldButton ("Shop_Button", root);
-		OldButton ("Back_Button", root);
+		if (back)
+			OldButton ("Back_Button", root);
 		GameObject dialog = Obj ("Shop_Dialog", root);
 		foreach (string p in new[] { "Cash", "Diamond" })
 			Label ("label", Add<UISprite> (OldButton ("Shop_Pages_Call_Page_" + p + "_Button", dialog)).gameObject);

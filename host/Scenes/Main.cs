@@ -4,9 +4,13 @@ public static partial class Scenes
 {
 	// The menu: NGUIMainPage and its pages. The pages are made before the object that carries NGUIMainPage, so
 	// their scripts wake first (the achievement items count their reminder before the page hides them).
-	static void Main ()
+	static void Main (bool older)
 	{
 		Common ();
+		if (older) {
+			OldMain ();
+			return;
+		}
 		GameObject menu = Obj ("menu");
 		Button ("level", menu);
 		Add<EndlessLock> (Add<UISprite> (Button ("endless", menu)).gameObject);
@@ -80,6 +84,15 @@ public static partial class Scenes
 		main.hongdian = Find ("hongdian");
 		main.Exitpanel = exit;
 		Add<yindao2> (Obj ("daily_guide", daily)).ui = main;
+	}
+
+	// The older main menu: "Game_Button" (the level list), "Game2_Button" (Endless), "Shop_Button" and the shop dialog.
+	static void OldMain ()
+	{
+		GameObject root = OldMenu ("MainMenu", false);
+		OldButton ("Game_Button", root);
+		OldButton ("Game2_Button", root);
+		Add<MainSceneButton> (root);
 	}
 
 	// The objects every scene has: the sound manager and the receiver of the Android side's messages.

@@ -5,11 +5,16 @@ using UnityEngine;
 // those scripts bind or look up by name.
 public static partial class Scenes
 {
+	static string last;
+
+	// Main reached from the older stage menu is the older main menu (a launch builds its first scene in frame 1).
 	public static void Build (string scene)
 	{
+		string from = Time.frameCount > 1 ? last : null;
+		last = scene;
 		switch (scene) {
 		case "Main":
-			Main ();
+			Main (from == "SceneList");
 			break;
 		case "Loading":
 			Loading ();

@@ -50,23 +50,11 @@ public class OlderMenuTests : MenuTest
 		Assert.Equal ("Main", Application.loadedLevelName);
 	}
 
-	static GameObject Child (string name, GameObject parent)
-	{
-		GameObject go = new GameObject (name);
-		go.transform.parent = parent.transform;
-		return go;
-	}
-
 	[Fact]
 	public void TheOlderMainMenuStartsEndlessThroughLoading ()
 	{
-		Launch ();
-		Engine.Build (() => {
-			GameObject menu = new GameObject ("MainMenu");
-			Child ("Game2_Button", menu).AddComponent<BoxCollider> ();
-			Child ("label", Child ("Shop_Pages_Call_Page_Cash_Button", Child ("Shop_Dialog", menu))).AddComponent<UILabel> ();
-			menu.AddComponent<MainSceneButton> ();
-		});
+		Launch ("SceneList");
+		Click ("Back_Button");
 		Go ("Game2_Button");
 		Assert.Equal ("Endless", Application.loadedLevelName);
 	}
