@@ -1,9 +1,10 @@
-// The host's part of the physics engine in the playing scenes (the engine stand-in has no simulation): each frame the
-// player's rag-doll bones (the colliders BodyTrigger2 is on) send the contact messages a real engine would. A trigger
-// that a bone begins to touch gets OnTriggerEnter; a bone that begins or ends touching another collider gets
-// OnCollisionEnter / OnCollisionExit, and so does that collider. The contact is the middle of the overlap, its normal
-// the axis of least overlap, pointing at the one that gets the message. Made before GameController, so this runs
-// ahead of the rag-doll's LateUpdate, which reads the hit in the same frame.
+// The host's part of the physics engine in the playing scenes and wherever the keyboard rig is built (the engine
+// stand-in has no simulation): each frame the player's rag-doll bones (the colliders BodyTrigger2 is on) and the
+// keyboard rig's body parts (BodyTrigger's, themselves triggers) send the contact messages a real engine would. A
+// collider that a bone begins to touch gets OnTriggerEnter if either is a trigger; a bone that begins or ends touching
+// another collider gets OnCollisionEnter / OnCollisionExit, and so does that collider. The contact is the middle of
+// the overlap, its normal the axis of least overlap, pointing at the one that gets the message. Made before
+// GameController, so this runs ahead of the rag-doll's LateUpdate, which reads the hit in the same frame.
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -15,13 +16,13 @@ public class Contacts : MonoBehaviour
 
 	void LateUpdate ()
 	{
-		Collider[] bones = FindObjectsOfType (typeof(BodyTrigger2)).Select (b => ((Component)b).collider).Where (c => c != null && c.enabled).ToArray ();
+		Collider[] bones = FindObjectsOfType (typeof(BodyTrigger2)).Concat (FindObjectsOfType (typeof(BodyTrigger))).Select (b => ((Component)b).collider).Where (c => c != null && c.enabled).ToArray ();
 		var triggers = new HashSet<Collider> ();
 		var pairs = new HashSet<KeyValuePair<Collider, Collider>> ();
 		foreach (Collider c in FindObjectsOfType (typeof(Collider)))
 			foreach (Collider b in bones)
 				if (c.enabled && c.transform.root != b.transform.root && b.bounds.Intersects (c.bounds)) {
-					if (!c.isTrigger)
+					if (!c.isTrigger && !b.isTrigger)
 						pairs.Add (new KeyValuePair<Collider, Collider> (b, c));
 					else if (triggers.Add (c) && !inside.Contains (c))
 						c.SendMessage ("OnTriggerEnter", b, SendMessageOptions.DontRequireReceiver);

@@ -10,7 +10,8 @@ public static class Rigs
 	};
 
 	// The keyboard rig "car" at its start (CarController, BodyController and its body parts), its rag-doll "car2",
-	// and a rope (RopeScripte) hanging from "tt" ahead of it, of "RopeItem" pieces and an "EndItem".
+	// and a rope (RopeScripte) hanging from "tt" ahead of it, of "RopeItem" pieces and an "EndItem"; the contact pass
+	// too, where the scene has none.
 	public static CarController Keyboard ()
 	{
 		CarController car = null;
@@ -46,6 +47,8 @@ public static class Rigs
 			RopeScripte r = rope.AddComponent<RopeScripte> ();
 			r.tt = tt;
 			r.time = 2;
+			if (!Object.FindObjectOfType (typeof(Contacts)))
+				new GameObject ("Contacts").AddComponent<Contacts> ();
 		});
 		return car;
 	}

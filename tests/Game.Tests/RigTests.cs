@@ -65,8 +65,12 @@ public class RigTests : GameTest
 		Keyboard ();
 		Transform rope = Host.Find ("rope").transform;
 		GameObject end = rope.GetChild (49).gameObject;
-		// A body part meets a piece of the rope.
-		rope.GetChild (20).SendMessage ("OnTriggerEnter", car.body.transform.Find ("spine").collider);
+		// The rig runs into the sweep of the rope's end, which a body part meets.
+		Input.Press ("RightArrow");
+		Host.Frames (35);
+		Input.Release ("RightArrow");
+		for (int i = 0; i < 60 && !car.withRope; i++)
+			Host.Frames (1);
 		for (int i = 0; i < 60; i++) {
 			Host.Frames (1);
 			Assert.Equal (end.transform.position.x, car.transform.position.x, 0.11f);
