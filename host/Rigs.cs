@@ -53,13 +53,13 @@ public static class Rigs
 		return car;
 	}
 
-	// ThirdPersonController2 "player" above the "platform" at "startPosition", its rag-doll "leap" (CarController2),
-	// the FingerListenner it reads and the "uiCamera" that one finds.
+	// ThirdPersonController2 "player" above the "platform" at "startPosition" and its rag-doll "leap" (CarController2),
+	// built in a low-tier level (there CarController2 mirrors the rider; in a full level it wants ThirdPersonController):
+	// the player reads the FingerListenner on the level's GameController.
 	public static ThirdPersonController2 Runner ()
 	{
 		ThirdPersonController2 player = null;
 		Engine.Build (() => {
-			new GameObject ("uiCamera").AddComponent<Camera> ();
 			GameObject platform = new GameObject ("platform");
 			platform.layer = 16;
 			platform.transform.localScale = new Vector3 (6, 1, 2);
@@ -82,8 +82,7 @@ public static class Rigs
 			player.backAnimation = Clip (a, "back");
 			player.body = Skeleton (go, false).transform;
 			player.startPosition = start.transform;
-			player.f = new GameObject ("fingers");
-			player.f.AddComponent<FingerListenner> ();
+			player.f = GameObject.Find ("GameController");
 			player.leap = new GameObject ("leap");
 			player.leap.AddComponent<CarController2> ().root = go;
 			Skeleton (player.leap, false);

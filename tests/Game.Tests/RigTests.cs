@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The older rigs (job 35), built by the host into the Main scene: the keyboard rig with its rope and rag-doll, and
-// ThirdPersonController2 on a platform.
+// The older rigs (job 35), built by the host: the keyboard rig with its rope and rag-doll into the Main scene, and
+// ThirdPersonController2 on a platform into a low-tier level.
 public class RigTests : GameTest
 {
 	CarController car;
@@ -17,7 +17,7 @@ public class RigTests : GameTest
 
 	ThirdPersonController2 Runner ()
 	{
-		Launch ();
+		Launch ("Playing_low");
 		ThirdPersonController2 p = Rigs.Runner ();
 		Host.Frames (15);
 		return p;
@@ -87,10 +87,10 @@ public class RigTests : GameTest
 	{
 		ThirdPersonController2 p = Runner ();
 		Assert.Equal (1.5f, p.transform.position.y, 3);
-		Assert.Same (Host.Find ("platform"), p.platform);
-		// A steering finger pushed forward: the runner heads along -x.
-		p.f.GetComponent<FingerListenner> ().v = 1;
-		Host.Frames (30);
+		Assert.Equal (6, p.platform.transform.localScale.x);
+		// A steering finger held and swiped right: the runner heads along -x.
+		Host.Hold (200, 240, 300, 240);
+		Host.Frames (25);
 		Assert.InRange (p.transform.position.x, -1.5f, 0);
 		Assert.Equal (1, p.animation ["run"].weight);
 		for (int i = 0; i < 200 && p.transform.position.y > -8; i++)
