@@ -19,6 +19,7 @@ public static partial class Host
 		Application.persistentDataPath = dataPath;
 		ResetStatics ();
 		Engine.sceneBuilder = Scenes.Build;
+		Scenes.last = null;
 		Engine.Build (Prefabs.Register);
 		Application.LoadLevel (scene);
 		Frames (1);

@@ -5,11 +5,17 @@ using UnityEngine;
 // those scripts bind or look up by name.
 public static partial class Scenes
 {
+	// The scene built last (none at a launch).
+	public static string last;
+
+	// Main reached from the older stage menu is the older main menu.
 	public static void Build (string scene)
 	{
+		string from = last;
+		last = scene;
 		switch (scene) {
 		case "Main":
-			Main ();
+			Main (from == "SceneList");
 			break;
 		case "Loading":
 			Loading ();

@@ -2,8 +2,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// The older rigs (job 35), built by the host into the Main scene: the keyboard rig with its rope and rag-doll, and
-// ThirdPersonController2 on a platform.
+// The older rigs (job 35), built by the host: the keyboard rig with its rope and rag-doll into the Main scene, and
+// ThirdPersonController2 on a platform into a low-tier level.
 public class RigTests : GameTest
 {
 	CarController car;
@@ -17,7 +17,7 @@ public class RigTests : GameTest
 
 	ThirdPersonController2 Runner ()
 	{
-		Launch ();
+		Launch ("Playing_low");
 		ThirdPersonController2 p = Rigs.Runner ();
 		Host.Frames (15);
 		return p;
@@ -65,8 +65,12 @@ public class RigTests : GameTest
 		Keyboard ();
 		Transform rope = Host.Find ("rope").transform;
 		GameObject end = rope.GetChild (49).gameObject;
-		// A body part meets a piece of the rope.
-		rope.GetChild (20).SendMessage ("OnTriggerEnter", car.body.transform.Find ("spine").collider);
+		// The rig runs into the sweep of the rope's end, which a body part meets.
+		Input.Press ("RightArrow");
+		Host.Frames (35);
+		Input.Release ("RightArrow");
+		for (int i = 0; i < 60 && !car.withRope; i++)
+			Host.Frames (1);
 		for (int i = 0; i < 60; i++) {
 			Host.Frames (1);
 			Assert.Equal (end.transform.position.x, car.transform.position.x, 0.11f);
@@ -83,10 +87,10 @@ public class RigTests : GameTest
 	{
 		ThirdPersonController2 p = Runner ();
 		Assert.Equal (1.5f, p.transform.position.y, 3);
-		Assert.Same (Host.Find ("platform"), p.platform);
-		// A steering finger pushed forward: the runner heads along -x.
-		p.f.GetComponent<FingerListenner> ().v = 1;
-		Host.Frames (30);
+		Assert.Equal (6, p.platform.transform.localScale.x);
+		// A steering finger held and swiped right: the runner heads along -x.
+		Host.Hold (200, 240, 300, 240);
+		Host.Frames (25);
 		Assert.InRange (p.transform.position.x, -1.5f, 0);
 		Assert.Equal (1, p.animation ["run"].weight);
 		for (int i = 0; i < 200 && p.transform.position.y > -8; i++)
