@@ -24,7 +24,7 @@ public static class Rigs
 			Resources.Register ("EndItem", RopePiece ("EndItem").AddComponent<EndRope> ().gameObject);
 
 			GameObject go = new GameObject ("car");
-			go.transform.position = new Vector3 (3, 1.3f, 0);
+			go.transform.position = new Vector3 (5, 1.3f, 0);
 			go.transform.eulerAngles = new Vector3 (0, 90, 0);
 			go.AddComponent<Rigidbody> ();
 			Animation a = go.AddComponent<Animation> ();

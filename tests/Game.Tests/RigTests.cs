@@ -29,16 +29,16 @@ public class RigTests : GameTest
 		Keyboard ();
 		Input.Press ("RightArrow");
 		Host.Frames (30);
-		Assert.Equal (6, car.transform.position.x, 3);
+		Assert.Equal (8, car.transform.position.x, 3);
 		Assert.True (car.animation.IsPlaying ("movement_run"));
 		Input.Release ("RightArrow");
 		Input.Press ("LeftArrow");
 		Host.Frames (15);
-		Assert.Equal (5, car.transform.position.x, 3);
+		Assert.Equal (7, car.transform.position.x, 3);
 		Assert.True (car.animation.IsPlaying ("movement_retreat"));
 		Input.Release ("LeftArrow");
 		Host.Frames (5);
-		Assert.Equal (5, car.transform.position.x, 3);
+		Assert.Equal (7, car.transform.position.x, 3);
 		Assert.True (car.animation.IsPlaying ("movement_await"));
 	}
 
@@ -67,7 +67,7 @@ public class RigTests : GameTest
 		GameObject end = rope.GetChild (49).gameObject;
 		// The rig runs into the sweep of the rope's end, which a body part meets.
 		Input.Press ("RightArrow");
-		Host.Frames (35);
+		Host.Frames (20);
 		Input.Release ("RightArrow");
 		for (int i = 0; i < 60 && !car.withRope; i++)
 			Host.Frames (1);
