@@ -5,11 +5,11 @@ public static partial class Scenes
 {
 	// The level select: stage tabs and arrows, the stage previews, the four stages' level lists (side by side under
 	// the draggable camera, in one scroll view), the unlock dialog and the shop. Reached with the older menus' stage
-	// ("N/", from SceneList or the older character page) it is the older level menu.
-	static void GameList ()
+	// ("N/", from SceneList or the older character page) or from the older main menu, it is the older level menu.
+	static void GameList (bool older)
 	{
 		Common ();
-		if (SceneManager.GetInstance ().GetSceneParams ("GameList") is string) {
+		if (older || SceneManager.GetInstance ().GetSceneParams ("GameList") is string) {
 			OldGameList ();
 			return;
 		}

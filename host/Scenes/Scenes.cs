@@ -8,11 +8,12 @@ public static partial class Scenes
 	// The scene built last (none at a launch).
 	public static string last;
 
-	// Main reached from the older stage menu is the older main menu.
+	// Main reached from the older stage menu is the older main menu ("MainMenu"), and GameList reached from that is
+	// the older level menu.
 	public static void Build (string scene)
 	{
 		string from = last;
-		last = scene;
+		last = scene == "Main" && from == "SceneList" ? "MainMenu" : scene;
 		switch (scene) {
 		case "Main":
 			Main (from == "SceneList");
@@ -21,7 +22,7 @@ public static partial class Scenes
 			Loading ();
 			break;
 		case "GameList":
-			GameList ();
+			GameList (from == "MainMenu");
 			break;
 		case "Character":
 			Character ();

@@ -51,8 +51,15 @@ public class OlderMenuTests : MenuTest
 	}
 
 	[Fact]
-	public void TheOlderMainMenuStartsEndlessThroughLoading ()
+	public void TheOlderMainMenuOpensTheOlderLevelMenuAndStartsEndlessThroughLoading ()
 	{
+		Launch ("SceneList");
+		Click ("Back_Button");
+		Go ("Game_Button");
+		Assert.Equal ("GameList", Application.loadedLevelName);
+		Go ("lv_1_Button");
+		Assert.Equal ("Character", Application.loadedLevelName);
+		Assert.Equal ("Scenes/1/lv_1", Params ("Character"));
 		Launch ("SceneList");
 		Click ("Back_Button");
 		Go ("Game2_Button");
