@@ -5,7 +5,7 @@ using UnityEngine;
 // those scripts bind or look up by name.
 public static partial class Scenes
 {
-	// The scene built last (none at a launch).
+	// The scene built last, "MainMenu" for the older main menu (none at a launch).
 	public static string last;
 
 	// Main reached from the older stage menu is the older main menu ("MainMenu"), and GameList reached from that is
