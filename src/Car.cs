@@ -32,6 +32,8 @@ public class Car : MonoBehaviour {
         if (tt >= time) {
             wt = 0f;
             tt = 0f;
+            transform.position = start;
+            return;
         }
         transform.position += speed * Time.deltaTime;
     }

@@ -207,7 +207,7 @@ public class CarController2 : MonoBehaviour {
                     audio.Fall();
                 }
 
-                if (collision != 0)
+                if (collision != 0 && count == 0)
                 {
 					if(heavy)
 					{

@@ -83,8 +83,8 @@ public class PlayingTests : PlayTest
 		Assert.False (game.player_die);
 	}
 
-	[Fact]
-	public void AHitFloorsThePlayerWhoGetsUpOnATouch ()
+	// Stage 2's course run on from its sixth checkpoint into the swinging piece that floors the player.
+	void Floor ()
 	{
 		Play (stage: 2);
 		Host.Touch (600, 240);
@@ -94,6 +94,12 @@ public class PlayingTests : PlayTest
 		Host.Lift (Run (10));
 		for (int i = 0; i < 60 && player.isControllable; i++)
 			Host.Frames (1);
+	}
+
+	[Fact]
+	public void AHitFloorsThePlayerWhoGetsUpOnATouch ()
+	{
+		Floor ();
 		Assert.False (player.isControllable);
 		Assert.Equal (1, Privedex.Constant.MyAchievement.GetInstance ().Down_times);
 		for (int i = 0; i < 30 && !player.isRestart; i++)
@@ -104,6 +110,18 @@ public class PlayingTests : PlayTest
 		Assert.False (player.isRestart);
 		Assert.True (player.isControllable);
 		Assert.Equal (3, game.life);
+	}
+
+	[Fact]
+	public void ABodyKeptInContactSoundsItsHitOnceNotEveryFrame ()
+	{
+		Floor ();
+		for (int i = 0; i < 40; i++) {
+			player.leap.collision = 1;
+			Host.Frames (1);
+		}
+		// The 1 s punch played at the hit and is over; the next is due 1.5 s after it, with the next face.
+		Assert.False (Host.Find ("Effect_punch").audio.isPlaying || Host.Find ("Effect_impact").audio.isPlaying);
 	}
 
 	[Fact]
@@ -284,6 +302,18 @@ public class PlayingTests : PlayTest
 		Host.Lift (Run (25));
 		Assert.True (player.transform.position.x < -67.5f);
 		Assert.True (player.isControllable);
+	}
+
+	[Fact]
+	public void ACarWithNoWaitLoopsBetweenItsStartAndEnd ()
+	{
+		Play (stage: 2);
+		Car car = Host.Find ("car").GetComponent<Car> ();
+		car.wait_time = 0;
+		for (int i = 0; i < 90; i++) {
+			Host.Frames (1);
+			Assert.InRange (car.transform.position.x, car.end.x - 0.2f, car.start.x);
+		}
 	}
 
 	[Fact]
