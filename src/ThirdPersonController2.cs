@@ -131,8 +131,9 @@ public bool isControllable=true;
 public GameObject f;
 	/// <summary>
 	/// Captures the z plane, then sets up each clip's AnimationState: idle starts at full weight
-	/// and the others at zero, idle, walk and run share layer 1, jump uses layer 3 and crouch layer
-	/// 4, and Unity gives higher layers first claim on blend weight.
+	/// and the others at zero, idle, walk, run and back share layer 1, jump uses layer 3 and crouch
+	/// layer 4, and Unity gives higher layers first claim on blend weight. A missing Animation or clip
+	/// turns animations off and leaves the later clips' states unset.
 	/// </summary>
 	void Awake()
 	{
@@ -150,7 +151,7 @@ public GameObject f;
 			_animation = null;
     		Debug.Log("No idle animation found. Turning off animations.");
     	}
-    	else{
+    	else if(_animation){
 		
 			_animation[idleAnimation.name].enabled=true;
 			animation[idleAnimation.name].weight=1.0f;
@@ -160,7 +161,7 @@ public GameObject f;
 			_animation = null;
     		Debug.Log("No walk animation found. Turning off animations.");
     	}
-    	else{
+    	else if(_animation){
 			_animation[walkAnimation.name].enabled=true;
 			animation[walkAnimation.name].weight=0.0f;
 			animation[walkAnimation.name].layer=1;
@@ -169,7 +170,7 @@ public GameObject f;
 				_animation = null;
     		Debug.Log("No run animation found. Turning off animations.");
     	}
-    	else{
+    	else if(_animation){
 			_animation[runAnimation.name].enabled=true;
 			animation[runAnimation.name].weight=0.0f;
 			animation[runAnimation.name].layer=1;
@@ -178,7 +179,7 @@ public GameObject f;
 				_animation = null;
 	    		Debug.Log("No run animation found. Turning off animations.");
 	    	}
-	    	else{
+	    	else if(_animation){
 				_animation[crouchAnimation.name].enabled=true;
 				animation[crouchAnimation.name].weight=0.0f;
 				animation[crouchAnimation.name].layer=4;
@@ -187,7 +188,7 @@ public GameObject f;
 			_animation = null;
     		Debug.Log("No jump animation found and the character has canJump enabled. Turning off animations.");
     	}
-    	else{
+    	else if(_animation){
 			_animation[jumpPoseAnimation.name].enabled=true;
 			animation[jumpPoseAnimation.name].weight=0.0f;
 			animation[jumpPoseAnimation.name].layer=3;
@@ -196,6 +197,11 @@ public GameObject f;
 				_animation = null;
 	    		Debug.Log("No run animation found. Turning off animations.");
 	    	}
+	    	else if(_animation){
+				_animation[backAnimation.name].enabled=true;
+				animation[backAnimation.name].weight=0.0f;
+				animation[backAnimation.name].layer=1;
+			}
 		inputjump=false;
 	}
 	
@@ -299,7 +305,7 @@ void ApplyJumping ()
     	    if (canJump && Time.time < lastJumpButtonTime + jumpTimeout) {
 				// A press counts if it came within jumpTimeout (0.15 s) before this grounded
 				// check.
-				_animation.Stop();
+				if(_animation) _animation.Stop();
 				// On a movedimian platform whose wait_time is at least 2, its speed is captured
 				// here so LateUpdate carries it through the jump.
 				if(platform!=null&&platform.GetComponent<movedimian>()!=null&&platform.GetComponent<movedimian>().wait_time>=2){
@@ -406,8 +412,8 @@ isControllable=true;
 
 		gameObject.transform.eulerAngles=new Vector3(0,-90,0);
 			EnAble(true,transform);
-			 _animation.Stop();
-			animation[idleAnimation.name].weight=1.0f;
+			if(_animation) _animation.Stop();
+			if(_animation) animation[idleAnimation.name].weight=1.0f;
 			isRestart=false;
 			leap.GetComponent<CarController2>().clean(leap.transform);
 			leap.GetComponent<CarController2>().time=float.MaxValue;
@@ -418,7 +424,7 @@ isControllable=true;
 		// While uncontrolled, the body follows leap's pose each frame instead of moving by itself.
 		if(!isControllable){
 			isCrouching=false;
-			animation.Stop();
+			if(animation) animation.Stop();
 			copy(transform,leap.transform);
 			restart_time=int.MaxValue;
         	return;
@@ -463,7 +469,7 @@ isControllable=true;
 		// Crouching holds the last crouch frame through ClampForever and returns before movement,
 		// so no gravity or jump applies until the button is released.
 		if(Input.GetButtonDown("Crouch")||isCrouching){
-			if(!_animation.IsPlaying(crouchAnimation.name)){
+			if(_animation&&!_animation.IsPlaying(crouchAnimation.name)){
 				GetComponent<LegAnimator>().enabled=false;
 				_animation[crouchAnimation.name].wrapMode=WrapMode.ClampForever;
 				_animation.CrossFade(crouchAnimation.name);
@@ -522,6 +528,8 @@ isControllable=true;
 			        // idle full weight.
 			        if (controller.velocity.sqrMagnitude < 0.1f) {
 						animation[idleAnimation.name].weight=1.0f;
+						_animation[runAnimation.name].weight=0.0f;
+						_animation[backAnimation.name].weight=0.0f;
 			        }
 					else
 					{
@@ -566,7 +574,7 @@ isControllable=true;
 /// so IsGrounded still reflects the Move made in Update.
 /// </summary>
 void LateUpdate(){
-	if(platform!=null&&isControllable&&_animation.isPlaying)
+	if(platform!=null&&isControllable&&(!_animation||_animation.isPlaying))
 	{
 		if(!IsJumping()){
 				if(platform.GetComponent<movedimian>()!=null&&platform.GetComponent<movedimian>().wait_time>=2){

@@ -8,6 +8,7 @@ public class follow : MonoBehaviour
 	void Start () {
 		if (tt == null) {
 			Destroy(this);
+			enabled = false;
 		}
 	}
 	

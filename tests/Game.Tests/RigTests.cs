@@ -101,6 +101,28 @@ public class RigTests : GameTest
 	}
 
 	[Fact]
+	public void RunnersWithoutTheirAnimationOrAClipStillStandJumpAndRespawn ()
+	{
+		ThirdPersonController2 p = Runner (), bare = null, walkless = null;
+		Engine.Build (() => {
+			bare = ((GameObject)Object.Instantiate (p.gameObject)).GetComponent<ThirdPersonController2> ();
+			Object.DestroyImmediate (bare.animation);
+			walkless = ((GameObject)Object.Instantiate (p.gameObject)).GetComponent<ThirdPersonController2> ();
+			walkless.walkAnimation = null;
+		});
+		Host.Frames (5);
+		Host.Key ("Jump");
+		Host.Frames (10);
+		Assert.True (bare.transform.position.y > 3 && walkless.transform.position.y > 3);
+		Host.Hold (200, 240, 300, 240);
+		for (int i = 0; i < 200 && bare.transform.position.y > -8; i++)
+			Host.Frames (1);
+		Host.Frames (1);
+		Assert.Equal (new Vector3 (2, 2, 0), bare.transform.position);
+		Assert.Equal (new Vector3 (2, 2, 0), walkless.transform.position);
+	}
+
+	[Fact]
 	public void KeyboardRigBelowTheGroundGoesDownOnce ()
 	{
 		Keyboard ();
