@@ -125,6 +125,10 @@ public class NGUIToggle : MonoBehaviour
             {
                 group.Choose(this);
             }
+            else
+            {
+                Choose();
+            }
         }
     }
 

@@ -107,6 +107,27 @@ public class MainTests : GameTest
 		Assert.Null (Host.Find ("Hlep"));
 	}
 
+	// A switch of no group (none of the menus' switches is one) goes off and on again at its clicks.
+	[Fact]
+	public void ASwitchWithoutAGroupIsSwitchedOnAgain ()
+	{
+		Launch ();
+		GameObject go = new GameObject ("switch");
+		foreach (string c in new[] { "on", "off" }) {
+			GameObject child = new GameObject (c);
+			child.transform.parent = go.transform;
+			child.AddComponent<BoxCollider> ();
+		}
+		go.AddComponent<NGUIToggle> ();
+		Click ("switch/off");
+		Assert.NotNull (Host.Find ("switch/on"));
+		Click ("switch/on");
+		Assert.NotNull (Host.Find ("switch/off"));
+		Click ("switch/off");
+		Assert.NotNull (Host.Find ("switch/on"));
+		Assert.Null (Host.Find ("switch/off"));
+	}
+
 	[Fact]
 	public void TheLimitedOfferSellsCoinsOrOpensTheDiamondShop ()
 	{
