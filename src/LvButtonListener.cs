@@ -103,7 +103,7 @@ public class LvButtonListener : MonoBehaviour {
 		else
 		{
 			page_locked.SetActiveRecursively(true);
-			page_lv.SetActiveRecursively(true);
+			page_lv.SetActiveRecursively(false);
 		}
 		
 		for (int i = star; i < 3 ; i++)

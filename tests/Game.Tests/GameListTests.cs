@@ -26,6 +26,28 @@ public class GameListTests : MenuTest
 		Assert.False (Shown ("lvlist_2/lv_01/locked"));
 	}
 
+	// The older level button (no scene builds it): a locked level shows its lock and not its level.
+	[Fact]
+	public void AnOlderLevelButtonShowsALockedLevelOnlyAsLocked ()
+	{
+		Write ("level_1_3.have", 1);
+		ToGameList ();
+		foreach (int n in new[] { 2, 3 }) {
+			GameObject item = new GameObject (n.ToString ()), page = new GameObject ("button_lv");
+			page.transform.parent = item.transform;
+			foreach (string c in new[] { "button_01", "time", "lv", "button_locked" })
+				new GameObject (c).transform.parent = item.transform;
+			foreach (string c in new[] { "star_a_01", "star_a_02", "star_a_03", "star_b_01", "star_b_02", "star_b_03" })
+				new GameObject (c).transform.parent = page.transform;
+			item.transform.Find ("button_01").gameObject.AddComponent<UISprite> ();
+			item.transform.Find ("time").gameObject.AddComponent<UILabel> ();
+			item.transform.Find ("lv").gameObject.AddComponent<UILabel> ();
+			item.AddComponent<LvButtonListener> ();
+		}
+		Assert.Equal (new[] { true, false, false, true }, new[] { "lv_2/button_locked", "lv_2/button_lv", "lv_3/button_locked",
+			"lv_3/button_lv" }.Select (Shown));
+	}
+
 	[Fact]
 	public void TabsAndArrowsChooseTheStageAndSlideItsPreview ()
 	{
