@@ -30,7 +30,7 @@ public class Gallery : UIScrollView {
 			}				
 		}
 					
-		Vector3 constraint = newCenter - mLastPos;
+		Vector3 constraint = mLastPos - newCenter;
 		mLastPos = newCenter;
 				
 		if (constraint.x != 0f || constraint.y != 0f)

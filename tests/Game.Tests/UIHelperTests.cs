@@ -74,6 +74,20 @@ public class UIHelperTests : GameTest
 		Assert.Equal (2, Settle ());
 	}
 
+	// The stand-in's scroll view leaves the last drag point at the origin; the drag's end brings the nearest item there.
+	[Fact]
+	public void TheGallerySnapsTheNearestItemToTheDragsEnd ()
+	{
+		Launch ();
+		GameObject view = new GameObject ("gallery");
+		foreach (float x in new[] { 30f, 200f })
+			Child ("item", view).AddComponent<UIDragScrollView> ().transform.position = new Vector3 (x, 0, 0);
+		Gallery gallery = view.AddComponent<Gallery> ();
+		Host.Frames (1);
+		gallery.onDragFinished ();
+		Assert.Equal (Vector3.zero, view.transform.GetChild (0).position);
+	}
+
 	[Fact]
 	public void TweensMoveTheirTargetsWithTimeAndStop ()
 	{
