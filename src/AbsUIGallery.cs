@@ -264,7 +264,7 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		                                                                                                                     0f,
 		                                                                                                                     .1f)) {
 		} else {
-			if (scrollPosition.y >= EdgeY () - Height () * itemGap.y - itemGap.y * .1f) {
+			if (scrollPosition.y >= EdgeY () + itemGap.y * .1f) {
 				scrollPosition.y -= EdgeY ();
 			} else if (scrollPosition.y < -itemGap.y * .1f) {
 				scrollPosition.y += EdgeY ();

@@ -74,6 +74,31 @@ public class UIHelperTests : GameTest
 		Assert.Equal (2, Settle ());
 	}
 
+	[Fact]
+	public void AVerticalGalleryKeepsItsLastPageAfterADrag ()
+	{
+		Launch ();
+		Engine.Build (() => {
+			GameObject panel = new GameObject ("panel");
+			panel.AddComponent<UIPanel> ();
+			for (int i = 0; i < 4; i++)
+				Child ("page" + i, panel).AddComponent<TestUIGalleryItem> ().gameObject.AddComponent<UIGalleryItem> ();
+			gallery = panel.AddComponent<AbsUIGallery> ();
+			gallery.displayOffset = new List<Vector3> { Vector3.zero };
+			gallery.itemGap = new Vector3 (0, 1, 0);
+			gallery.scrollScale = new Vector3 (0, 1, 0);
+			gallery.scrollSpeed = new Vector3 (0, 10, 0);
+		});
+		Host.Frames (1);
+		gallery.Goto (3);
+		GameObject page = Host.Find ("page3");
+		page.SendMessage ("OnPress", true);
+		page.SendMessage ("OnDrag", new Vector2 (0, 10));
+		page.SendMessage ("OnPress", false);
+		Settle ();
+		Assert.Equal (Vector2.zero, gallery.galleryItems [3].RelativePosition);
+	}
+
 	// The stand-in's scroll view leaves the last drag point at the origin; the drag's end brings the nearest item there.
 	[Fact]
 	public void TheGallerySnapsTheNearestItemToTheDragsEnd ()
