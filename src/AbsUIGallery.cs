@@ -205,7 +205,7 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 			// At press time, the drag accumulator is reset and the starting page is recorded.
 			pressPosition = Vector2.zero;
 			pressIndex = currentIndex;
-			StopCoroutine ("ScrollByC");
+			StopAllCoroutines ();
 		}
 	}
 
@@ -461,7 +461,7 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		// A coroutine is started only while the component is enabled and its GameObject is active;
 		// otherwise the strip does not move.
 		if (enabled && gameObject.active) {
-			StopCoroutine ("ScrollByC");
+			StopAllCoroutines ();
 			StartCoroutine (ScrollByC (new Vector2 (x / (scrollScale.x != 0 ? scrollScale.x : 1), y / (scrollScale.y != 0 ? scrollScale.y : 1)), callback));
 		}
 		// Listeners receive the index exactly as requested, so Next and Last can report PageCount
