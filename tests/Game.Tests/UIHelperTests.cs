@@ -75,7 +75,7 @@ public class UIHelperTests : GameTest
 	}
 
 	[Fact]
-	public void AVerticalGalleryKeepsItsLastPageAfterADrag ()
+	public void AVerticalGalleryKeepsItsLastPageAfterADragAndPagesOn ()
 	{
 		Launch ();
 		Engine.Build (() => {
@@ -95,8 +95,13 @@ public class UIHelperTests : GameTest
 		page.SendMessage ("OnPress", true);
 		page.SendMessage ("OnDrag", new Vector2 (0, 10));
 		page.SendMessage ("OnPress", false);
-		Settle ();
+		Assert.Equal (3, Settle ());
 		Assert.Equal (Vector2.zero, gallery.galleryItems [3].RelativePosition);
+		gallery.Next ();
+		Assert.Equal (0, Settle ());
+		Assert.Equal (Vector2.zero, gallery.galleryItems [0].RelativePosition);
+		gallery.Next ();
+		Assert.Equal (1, Settle ());
 	}
 
 	// The stand-in's scroll view leaves the last drag point at the origin; the drag's end brings the nearest item there.
