@@ -85,11 +85,13 @@ public class CharacterItem : MonoBehaviour {
 			tmp.current_character=this;
 		}
 		a= environment.getCharactor(num);
-		id.text=a.name;
-		if(a.char_coin!=0){
-			cost.text=""+a.char_coin;
-		}else{
-			cost.text=""+a.char_diamond;
+		if(a!=null){
+			id.text=a.name;
+			if(a.char_coin!=0){
+				cost.text=""+a.char_coin;
+			}else{
+				cost.text=""+a.char_diamond;
+			}
 		}
 		
 		if(a==null || a.have==1){

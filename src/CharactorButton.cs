@@ -68,7 +68,7 @@ public class CharactorButton : ButtonListenner {
 		
 		Debug.Log("GameObject "+button.name);
 		
-		if(Shop_Dialog.active) {
+		if(Shop_Dialog != null && Shop_Dialog.active) {
 			
 			//切换page
 			if(button.name.Contains("Call_Page")) {

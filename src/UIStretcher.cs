@@ -78,19 +78,20 @@ public class UIStretcher : MonoBehaviour
 		float x = 0, y = 0;
 		float xScale = Screen.width * 1.0f/origScreenWidth;
 		float yScale = Screen.height * 1.0f/origScreenHeight;
+		ScaleType type = scaleType;
 		
-		if(scaleType == ScaleType.Min)
+		if(type == ScaleType.Min)
 		{
 			bool b = xScale < yScale;
 			
 			if(b)
-				scaleType = ScaleType.Width;
+				type = ScaleType.Width;
 			else
-				scaleType = ScaleType.Height;
+				type = ScaleType.Height;
 		}
 				
 		
-		switch(scaleType)
+		switch(type)
 		{
 			case ScaleType.Width :
 				x = width  * 1.0f/origScreenWidth;
