@@ -205,7 +205,7 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 			// At press time, the drag accumulator is reset and the starting page is recorded.
 			pressPosition = Vector2.zero;
 			pressIndex = currentIndex;
-			StopCoroutine ("ScrollByC");
+			StopAllCoroutines ();
 		}
 	}
 
@@ -264,7 +264,7 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		                                                                                                                     0f,
 		                                                                                                                     .1f)) {
 		} else {
-			if (scrollPosition.y >= EdgeY () - Height () * itemGap.y - itemGap.y * .1f) {
+			if (scrollPosition.y >= EdgeY () + itemGap.y * .1f) {
 				scrollPosition.y -= EdgeY ();
 			} else if (scrollPosition.y < -itemGap.y * .1f) {
 				scrollPosition.y += EdgeY ();
@@ -273,9 +273,14 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		
 		//计算当前页Index.
 		float xIndex = RelativeScrollPosition ().x;
+		float gap = itemGap.x;
+		if (scrollScale.y > 0) {
+			xIndex = RelativeScrollPosition ().y;
+			gap = itemGap.y;
+		}
 		// The relative position is taken in page units; a negative value is shifted up by one full
 		// cycle and then rounded. For example, 2.6 with a gap of 1 gives page 3.
-		currentIndex = (int)((xIndex >= 0 ? xIndex : xIndex + itemGap.x * PageCount ()) / itemGap.x + .5f);
+		currentIndex = (int)((xIndex >= 0 ? xIndex : xIndex + gap * PageCount ()) / gap + .5f);
 		// The zero-page guard avoids taking a modulo by zero.
 		currentIndex = PageCount () == 0 ? currentIndex : currentIndex % PageCount ();
 		{
@@ -461,7 +466,7 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		// A coroutine is started only while the component is enabled and its GameObject is active;
 		// otherwise the strip does not move.
 		if (enabled && gameObject.active) {
-			StopCoroutine ("ScrollByC");
+			StopAllCoroutines ();
 			StartCoroutine (ScrollByC (new Vector2 (x / (scrollScale.x != 0 ? scrollScale.x : 1), y / (scrollScale.y != 0 ? scrollScale.y : 1)), callback));
 		}
 		// Listeners receive the index exactly as requested, so Next and Last can report PageCount

@@ -75,6 +75,50 @@ public class UIHelperTests : GameTest
 	}
 
 	[Fact]
+	public void AVerticalGalleryKeepsItsLastPageAfterADragAndPagesOn ()
+	{
+		Launch ();
+		Engine.Build (() => {
+			GameObject panel = new GameObject ("panel");
+			panel.AddComponent<UIPanel> ();
+			for (int i = 0; i < 4; i++)
+				Child ("page" + i, panel).AddComponent<TestUIGalleryItem> ().gameObject.AddComponent<UIGalleryItem> ();
+			gallery = panel.AddComponent<AbsUIGallery> ();
+			gallery.displayOffset = new List<Vector3> { Vector3.zero };
+			gallery.itemGap = new Vector3 (0, 1, 0);
+			gallery.scrollScale = new Vector3 (0, 1, 0);
+			gallery.scrollSpeed = new Vector3 (0, 10, 0);
+		});
+		Host.Frames (1);
+		gallery.Goto (3);
+		GameObject page = Host.Find ("page3");
+		page.SendMessage ("OnPress", true);
+		page.SendMessage ("OnDrag", new Vector2 (0, 10));
+		page.SendMessage ("OnPress", false);
+		Assert.Equal (3, Settle ());
+		Assert.Equal (Vector2.zero, gallery.galleryItems [3].RelativePosition);
+		gallery.Next ();
+		Assert.Equal (0, Settle ());
+		Assert.Equal (Vector2.zero, gallery.galleryItems [0].RelativePosition);
+		gallery.Next ();
+		Assert.Equal (1, Settle ());
+	}
+
+	// The stand-in's scroll view leaves the last drag point at the origin; the drag's end brings the nearest item there.
+	[Fact]
+	public void TheGallerySnapsTheNearestItemToTheDragsEnd ()
+	{
+		Launch ();
+		GameObject view = new GameObject ("gallery");
+		foreach (float x in new[] { 30f, 200f })
+			Child ("item", view).AddComponent<UIDragScrollView> ().transform.position = new Vector3 (x, 0, 0);
+		Gallery gallery = view.AddComponent<Gallery> ();
+		Host.Frames (1);
+		gallery.onDragFinished ();
+		Assert.Equal (Vector3.zero, view.transform.GetChild (0).position);
+	}
+
+	[Fact]
 	public void TweensMoveTheirTargetsWithTimeAndStop ()
 	{
 		Launch ();
