@@ -1,9 +1,9 @@
 /*
  * Rebuilds a typed value of T from the list, dictionary and primitive shapes of parsed JSON.
- * translate2 is steered by the target type rather than by the data: list types become a
- * List<object> whose elements are converted to the generic argument, dictionary types are created
+ * translate2 is steered by the target type rather than by the data: list types become a list of
+ * that type whose elements are converted to the generic argument, dictionary types are created
  * and filled key by key with the second generic argument, primitives pass through, and any other
- * type is built with its parameterless constructor and filled from matching public properties.
+ * type is built with its parameterless constructor and filled from matching public settable properties.
  * FromJsonStructureToObject then casts that result back to T.
  */
 using UnityEngine;
@@ -30,8 +30,8 @@ public static class JsonStructureToObjectExtend
         // from typeof(T) and the data is only cast to match.
         object val=(object)translate2(typeof(T),source);
 
-        // translate2 returns lists as List<object>, which cannot be cast straight to a type such
-        // as List<int>, so ConvertList builds the typed list first.
+        // translate2 returns lists already typed as their target; ConvertList hands back a copy of
+        // the type T names.
         if (ConverterUtils.IsList(val)){
             return (T)ConverterUtils.ConvertList(val,typeof(T));
         }
@@ -52,8 +52,8 @@ public static class JsonStructureToObjectExtend
     }
 
 	/// <summary>
-	/// Chooses its branch from the runtime shape of obj instead of the target type, so lists come
-	/// back as List&lt;object&gt; whatever element type targetType names.
+	/// Chooses its branch from the runtime shape of obj instead of the target type; a list becomes
+	/// the list type targetType names.
 	/// </summary>
 	static object translate(Type targetType,object obj){
         if(ConverterUtils.IsList(obj)){
@@ -62,13 +62,13 @@ public static class JsonStructureToObjectExtend
             var lst=srcLst.Cast<object>().ToList();
 
             var rst=lst.Select(e=>(object)translate(targetType.GetGenericArguments()[0],e)).ToList();
-            return rst;
+            return ConverterUtils.ConvertList(rst,targetType);
         }  
 
         if(ConverterUtils.IsDictionary(obj)){
             var dict =obj as Dictionary<string,object>;
             object o=Activator.CreateInstance(targetType);
-            var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public);
+            var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public).Where(p=>p.CanWrite).ToArray();
 
             props.ToList().ForEach(e=>{
                 
@@ -94,6 +94,9 @@ public static class JsonStructureToObjectExtend
         return null;
     }
     static object translate2(Type targetType,object obj){
+        if(obj==null){
+            return null;
+        }
         if(ConverterUtils.IsList(targetType)){
             
             // Assumes the source is an IList whenever the target is a list type.
@@ -103,11 +106,9 @@ public static class JsonStructureToObjectExtend
             var rst=new List<object>();
 
             for(int i=0;i<lst.Count;i++){
-                // Nested lists stay untyped here, so List<List<int>> with [[1,2]] gives a
-                // List<object> holding a List<object> of 1 and 2.
                 rst.Add(translate2(targetType.GetGenericArguments()[0],lst[i]));
             }
-            return rst;
+            return ConverterUtils.ConvertList(rst,targetType);
         }  
 
         if(ConverterUtils.IsDictionary(targetType)){
@@ -116,7 +117,7 @@ public static class JsonStructureToObjectExtend
             // as they are and only the values are converted.
             var dic=Activator.CreateInstance(targetType) as IDictionary;
             foreach(var key in dict.Keys){
-                dic[key]=translate2(targetType.GetGenericArguments()[1],dict[key]);
+                dic[key]=Convert.ChangeType(translate2(targetType.GetGenericArguments()[1],dict[key]),targetType.GetGenericArguments()[1]);
             }
             return dic;
         }
@@ -129,7 +130,7 @@ public static class JsonStructureToObjectExtend
         // Any other non-primitive value is read as a Dictionary<string,object> of property names.
         var dict2 =obj as Dictionary<string,object>;
         object o=Activator.CreateInstance(targetType);
-        var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public);
+        var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public).Where(p=>p.CanWrite).ToArray();
 
         for(int i=0;i<props.Length;i++){
             var e=props[i];

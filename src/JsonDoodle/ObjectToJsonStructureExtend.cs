@@ -1,7 +1,7 @@
 /*
  * Flattens an object graph into List<object>, Dictionary<string,object> and primitive values.
- * translate recurses into list elements and dictionary values, returns primitives unchanged, and
- * turns any other object into a dictionary of its public instance property values.
+ * translate recurses into list elements, dictionary values and property values, returns primitives
+ * unchanged, and turns any other object into a dictionary of its public instance property values.
  */
 using UnityEngine;
 using System.Reflection;
@@ -66,9 +66,7 @@ public static class ObjectToJsonStructureExtend
         Dictionary<string,object> dic=new Dictionary<string,object>();
         var props= obj.GetType().GetProperties(BindingFlags.Instance|BindingFlags.Public);
         for(int i=0;i<props.Length;i++){
-            // Property values are stored just as they are read, with no recursion, so a property
-            // that holds a nested object stays a typed object in the result.
-            dic[props[i].Name]=props[i].GetValue(obj,null);
+            dic[props[i].Name]=translate(props[i].GetValue(obj,null));
         }
 
         return dic;

@@ -66,4 +66,28 @@ public class LibraryTests : GameTest
 		Assert.Equal (3, back.Stars ["1-1"]);
 		Assert.Equal (new List<int> { 5, 7 }, new List<int> { 5, 7 }.FromObjectToJsonStructure ().FromJsonStructureToObject<List<int>> ());
 	}
+
+	public class Card
+	{
+		public List<int> Times { get; set; }
+		public Dictionary<string, int> Stars { get; set; }
+		public Profile Owner { get; set; }
+		public int Best { get { return Times.Min (); } }
+	}
+
+	[Fact]
+	public void JsonDoodleFlattensANestedObjectAndRebuildsTypedListsAndDictionaries ()
+	{
+		Card c = new Card { Times = new List<int> { 80, 75 }, Owner = new Profile { Name = "ann" } };
+		var json = (Dictionary<string, object>)c.FromObjectToJsonStructure ();
+		Assert.Equal ("ann", Assert.IsType<Dictionary<string, object>> (json ["Owner"]) ["Name"]);
+		// Numbers as a JSON parser gives them: longs.
+		json ["Times"] = new List<object> { 80L, 75L };
+		json ["Stars"] = new Dictionary<string, object> { { "1-1", 3L } };
+		Card back = json.FromJsonStructureToObject<Card> ();
+		Assert.Equal (new List<int> { 80, 75 }, back.Times);
+		Assert.Equal (3, back.Stars ["1-1"]);
+		Assert.Equal ("ann", back.Owner.Name);
+		Assert.Equal (75, back.Best);
+	}
 }
