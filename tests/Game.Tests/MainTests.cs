@@ -107,6 +107,25 @@ public class MainTests : GameTest
 		Assert.Null (Host.Find ("Hlep"));
 	}
 
+	// A one-second win tune and button effect, stopped and played again half a second in.
+	[Fact]
+	public void ASoundPlayedAgainAfterAStopPlaysToItsOwnEnd ()
+	{
+		Launch ();
+		Host.Frames (60);
+		AudioManager a = AudioManager.Instance;
+		a.PlayMusic ("Music_Win");
+		a.PlayEffect ("Effect_button");
+		Host.Frames (15);
+		a.StopMusic ("Music_Win");
+		a.StopEffect ("Effect_button");
+		a.PlayMusic ("Music_Win");
+		a.PlayEffect ("Effect_button");
+		Host.Frames (20);
+		Assert.True (a.IsPlaying ("Music_Win"));
+		Assert.True (a.IsPlaying ("Effect_button"));
+	}
+
 	[Fact]
 	public void TheLimitedOfferSellsCoinsOrOpensTheDiamondShop ()
 	{

@@ -30,6 +30,8 @@ namespace Jalrinor.Sounds {
 
 		private int effectCount = 10; //同一时刻最多播放的音效数量.
 
+		private Dictionary<AudioSource, int> stopDelays = new Dictionary<AudioSource, int>(); //每个音频源最近一次延迟停止的序号, 再次播放后之前的延迟停止不再生效.
+
 		#region 播放,暂停,停止,相应控制 private 和 public 方法
 
         /// <summary>
@@ -247,8 +249,11 @@ namespace Jalrinor.Sounds {
 		}
 
 		private IEnumerator StopMusicDelayC(AudioSource audioSource, float delay) {
+			int n = stopDelays[audioSource] = (stopDelays.ContainsKey(audioSource) ? stopDelays[audioSource] : 0) + 1;
 			yield return new WaitForSeconds(delay);
-			StopMusic(audioSource);
+			if (stopDelays[audioSource] == n) {
+				StopMusic(audioSource);
+			}
 		}
 
 		private void PauseMusic(AudioSource audioSource) {
@@ -303,8 +308,11 @@ namespace Jalrinor.Sounds {
 		}
 		
 		private IEnumerator StopEffectDelayC(AudioSource audioSource, float delay) {
+			int n = stopDelays[audioSource] = (stopDelays.ContainsKey(audioSource) ? stopDelays[audioSource] : 0) + 1;
 			yield return new WaitForSeconds(delay);
-			StopEffect(audioSource);
+			if (stopDelays[audioSource] == n) {
+				StopEffect(audioSource);
+			}
 		}
 
 		private void PauseEffect(AudioSource audioSource) {
