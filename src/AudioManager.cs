@@ -235,6 +235,7 @@ public class AudioManager : AbsSoundManager<AudioManager>
 		{
 				if (GameController.instance.isReplay) {
 						StopEffect (step);
+						return;
 				}
 				if (t) {
 						if (!IsPlaying (step)) {
@@ -250,7 +251,8 @@ public class AudioManager : AbsSoundManager<AudioManager>
 		public void Run (bool t)
 		{
 				if (GameController.instance.isReplay) {
-						StopEffect (step);
+						StopEffect (run);
+						return;
 				}
 				if (t) {
 						if (!IsPlaying (run)) {
