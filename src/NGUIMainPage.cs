@@ -343,7 +343,7 @@ public class NGUIMainPage : UIButtonListenner {
 		}
 		if (button.name.Equals ("purchase_buy")) {
 			if (!PurchasePage.buy()) {
-				//钻石不足
+				//钻石不足(或金币将到上限)
 				diamond.open();
 				toggleNotify(shop);
 				Singleton<FlurryLogger>.Instance.Shop_Open("Purchase");

@@ -24,7 +24,7 @@ public class NGUIPurchase : MonoBehaviour {
 		gameObject.SetActiveRecursively (false);
 	}
 
-	//钻石不足时返回 false
+	//钻石不足或金币将到上限时返回 false
 	public bool buy ()
 	{
 		Coin offer = new Coin ();

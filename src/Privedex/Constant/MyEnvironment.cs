@@ -110,7 +110,7 @@ namespace Privedex.Constant
 		private bool add_free;
 		public int Level_record {
 			get {
-				return (scene - 1) * 10 + lv;
+				return level_record;
 			}
 			set {
 				if (level_record < value) {
@@ -895,9 +895,8 @@ namespace Privedex.Constant
 		/// <param name="b"></param>
 		public bool buyCoin (Info.Coin b)
 		{
-			if (diamond >= b.cost_diamond) {
-				if (cash + b.coin < 999999)
-					Cash += b.coin;
+			if (diamond >= b.cost_diamond && cash + b.coin < 999999) {
+				Cash += b.coin;
 
 				Singleton<FlurryLogger>.Instance.Coins_Out("buy",b.coin);
 				if (onbuyCash != null)
