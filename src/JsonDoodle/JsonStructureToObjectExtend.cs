@@ -68,10 +68,13 @@ public static class JsonStructureToObjectExtend
         if(ConverterUtils.IsDictionary(obj)){
             var dict =obj as Dictionary<string,object>;
             object o=Activator.CreateInstance(targetType);
-            var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public).Where(p=>p.CanWrite).ToArray();
+            var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public);
 
             props.ToList().ForEach(e=>{
                 
+                if(!e.CanWrite){
+                    return;
+                }
                 if(dict.ContainsKey(e.Name)){
                     object val=dict[e.Name];
                     val=translate(e.PropertyType, val);
@@ -130,10 +133,13 @@ public static class JsonStructureToObjectExtend
         // Any other non-primitive value is read as a Dictionary<string,object> of property names.
         var dict2 =obj as Dictionary<string,object>;
         object o=Activator.CreateInstance(targetType);
-        var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public).Where(p=>p.CanWrite).ToArray();
+        var props=targetType.GetProperties(BindingFlags.Instance|BindingFlags.Public);
 
         for(int i=0;i<props.Length;i++){
             var e=props[i];
+            if(!e.CanWrite){
+                continue;
+            }
             if(dict2.ContainsKey(e.Name)){
                 object val=dict2[e.Name];
                 val=translate2(e.PropertyType, val);
