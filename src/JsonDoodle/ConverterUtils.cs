@@ -1,8 +1,9 @@
 /*
  * Shape tests and the typed-list copy used by the JsonDoodle converters. A value is a list when it
  * is an IList and a dictionary when it is an IDictionary; a target type is a list or dictionary
- * type when it is List<> or Dictionary<,>, whose generic arguments the converters read. null counts
- * as a primitive, so it passes through as a leaf.
+ * type when it is List<> or Dictionary<,>, whose generic arguments the converters read. null, a
+ * string and any value type (a number, an enum, a struct such as Vector3) count as primitives, so
+ * they pass through as leaves.
  */
 using System;
 using System.Collections;
@@ -28,7 +29,7 @@ public static class ConverterUtils {
 	}
 
 	public static bool IsPrimitiveType(object obj){
-		return obj == null || obj.GetType().IsPrimitive || obj is string || obj is decimal;
+		return obj == null || obj.GetType().IsValueType || obj is string;
 	}
 
 	public static bool IsOfType<T>(object obj){

@@ -73,12 +73,13 @@ public class LibraryTests : GameTest
 		public Dictionary<string, int> Stars { get; set; }
 		public Profile Owner { get; set; }
 		public int Best { get { return Times.Min (); } }
+		public Vector3 At { get; set; }
 	}
 
 	[Fact]
 	public void JsonDoodleFlattensANestedObjectAndRebuildsTypedListsAndDictionaries ()
 	{
-		Card c = new Card { Times = new List<int> { 80, 75 }, Owner = new Profile { Name = "ann" } };
+		Card c = new Card { Times = new List<int> { 80, 75 }, Owner = new Profile { Name = "ann" }, At = Vector3.up };
 		var json = (Dictionary<string, object>)c.FromObjectToJsonStructure ();
 		Assert.Equal ("ann", Assert.IsType<Dictionary<string, object>> (json ["Owner"]) ["Name"]);
 		// Numbers as a JSON parser gives them: longs.
@@ -89,5 +90,6 @@ public class LibraryTests : GameTest
 		Assert.Equal (3, back.Stars ["1-1"]);
 		Assert.Equal ("ann", back.Owner.Name);
 		Assert.Equal (75, back.Best);
+		Assert.Equal (Vector3.up, back.At);
 	}
 }
