@@ -15,8 +15,8 @@ public class PurchaseTests : GameTest
 		Assert.Equal (800, env.Cash);
 		Assert.Equal (1, env.getItem (3).count);
 		env.getItem (3).count = 99;
-		Assert.True (env.buyItem (3));
-		Assert.Equal (600, env.Cash);
+		Assert.False (env.buyItem (3));
+		Assert.Equal (800, env.Cash);
 		Assert.Equal (99, env.getItem (3).count);
 	}
 

@@ -919,7 +919,7 @@ namespace Privedex.Constant
 		{
 			string key = "item0" + num;
 			Item i = info [key] as Item;
-			if (cash >= i.item_coin && diamond >= i.item_diamond) {
+			if (cash >= i.item_coin && diamond >= i.item_diamond && i.count < 99) {
 				Diamond -= i.item_diamond;
 				Cash -= i.item_coin;
 				PrivedexFlurry.Coins_Consume(game_days,level_record,"buyItem "+i.item_name,i.item_coin);
