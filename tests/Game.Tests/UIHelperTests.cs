@@ -27,18 +27,17 @@ public class UIHelperTests : GameTest
 		return gallery.currentIndex;
 	}
 
-	void Drag (string page, float x)
+	void Drag (string page, Vector2 by)
 	{
 		GameObject go = Host.Find (page);
 		go.SendMessage ("OnPress", true);
-		go.SendMessage ("OnDrag", new Vector2 (x, 0));
+		go.SendMessage ("OnDrag", by);
 		go.SendMessage ("OnPress", false);
 	}
 
-	[Fact]
-	public void TheGalleryPagesOnByNextLastGotoAndDragAndGoesAround ()
+	// Four pages on a panel, paged along the axis.
+	void BuildGallery (Vector3 axis)
 	{
-		Launch ();
 		Engine.Build (() => {
 			GameObject panel = new GameObject ("panel");
 			panel.AddComponent<UIPanel> ();
@@ -49,9 +48,17 @@ public class UIHelperTests : GameTest
 			}
 			gallery = panel.AddComponent<AbsUIGallery> ();
 			gallery.displayOffset = new List<Vector3> { Vector3.zero };
-			gallery.scrollScale = new Vector3 (1, 0, 0);
-			gallery.scrollSpeed = new Vector3 (10, 0, 0);
+			gallery.itemGap = axis;
+			gallery.scrollScale = axis;
+			gallery.scrollSpeed = axis * 10;
 		});
+	}
+
+	[Fact]
+	public void TheGalleryPagesOnByNextLastGotoAndDragAndGoesAround ()
+	{
+		Launch ();
+		BuildGallery (Vector3.right);
 		var told = new List<int> ();
 		gallery.onPageChange += told.Add;
 		Host.Frames (1);
@@ -68,9 +75,9 @@ public class UIHelperTests : GameTest
 		Assert.Equal (new[] { 1, 0, -1, 4 }, told);
 		gallery.Goto (2);
 		Assert.Equal (2, gallery.currentIndex);
-		Drag ("page2", -300);
+		Drag ("page2", new Vector2 (-300, 0));
 		Assert.Equal (3, Settle ());
-		Drag ("page3", 300);
+		Drag ("page3", new Vector2 (300, 0));
 		Assert.Equal (2, Settle ());
 	}
 
@@ -78,23 +85,10 @@ public class UIHelperTests : GameTest
 	public void AVerticalGalleryKeepsItsLastPageAfterADragAndPagesOn ()
 	{
 		Launch ();
-		Engine.Build (() => {
-			GameObject panel = new GameObject ("panel");
-			panel.AddComponent<UIPanel> ();
-			for (int i = 0; i < 4; i++)
-				Child ("page" + i, panel).AddComponent<TestUIGalleryItem> ().gameObject.AddComponent<UIGalleryItem> ();
-			gallery = panel.AddComponent<AbsUIGallery> ();
-			gallery.displayOffset = new List<Vector3> { Vector3.zero };
-			gallery.itemGap = new Vector3 (0, 1, 0);
-			gallery.scrollScale = new Vector3 (0, 1, 0);
-			gallery.scrollSpeed = new Vector3 (0, 10, 0);
-		});
+		BuildGallery (Vector3.up);
 		Host.Frames (1);
 		gallery.Goto (3);
-		GameObject page = Host.Find ("page3");
-		page.SendMessage ("OnPress", true);
-		page.SendMessage ("OnDrag", new Vector2 (0, 10));
-		page.SendMessage ("OnPress", false);
+		Drag ("page3", new Vector2 (0, 10));
 		Assert.Equal (3, Settle ());
 		Assert.Equal (Vector2.zero, gallery.galleryItems [3].RelativePosition);
 		gallery.Next ();
