@@ -115,7 +115,7 @@ public class ReplayController : MonoBehaviour {
 					count ++;
 				}
 				tt += Time.deltaTime;
-				slider.value = (float)count / 1.0f / n;
+				slider.value = (float)count / n;
 			}
 			foreach (Record r in this.records) {
 				r.replay(this.count);
