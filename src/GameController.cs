@@ -836,10 +836,9 @@ public class GameController : MonoBehaviour {
 				if (l.complete == 0) {
 					l.complete = 1;
 					Singleton<FlurryLogger>.Instance.Level_Complete_First(environment.nLevel);
-					// One bit per level, with Lv 1 as bit 0; & 31 keeps the shift in the range 0
-					// to 31. 1023 has bits 0 to 9 set, so the achievement fires once levels 1 to
-					// 10 are all complete.
-					scene.complete |=  (1<<(environment.Lv -1 & 31));
+					// One bit per level, with Lv 1 as bit 0. 1023 has bits 0 to 9 set, so the
+					// achievement fires once levels 1 to 10 are all complete.
+					scene.complete |=  (1<<(environment.Lv -1));
 					if (scene.complete == 1023) {
 						Privedex.Constant.MyAchievement.GetInstance().Complete(5+scene.num);
 					}
