@@ -23,7 +23,7 @@ public class CPManager : MonoBehaviour {
 				}
 			}
 		}
-		int last=0;
+		int lastIndex=0;
 		
 		int k;
 		for(int i=0;i<num;i=k){
@@ -38,7 +38,7 @@ public class CPManager : MonoBehaviour {
 			if(k<num){
 				t[i].next=t[k];
 				t[k].last=t[i];
-				last=k;
+				lastIndex=k;
 			}
 		}
 
@@ -54,7 +54,7 @@ public class CPManager : MonoBehaviour {
 		}
 
 
-		this.last = t [last];
+		this.last = t [lastIndex];
 		
 
 		t = new CameraPoint[120];

@@ -25,11 +25,11 @@ public class Expression : MonoBehaviour {
     {
         m.color = new Color( m.color.r, m.color.g, m.color.b, 1);
         time = 0;
-        // Integer overload, so c is 0 to 3, and d = sqrt(16 - c²) keeps the speed at 4; e.g. c = 3
-        // gives d ≈ 2.65.
-        float c = Random.Range(0, 4);
-        float d = Mathf.Sqrt(16 - c * c);
-        speed = new Vector3(c, d, 0);
+        // Integer overload, so x is 0 to 3, and y = sqrt(16 - x²) keeps the speed at 4; e.g. x = 3
+        // gives y ≈ 2.65.
+        float x = Random.Range(0, 4);
+        float y = Mathf.Sqrt(16 - x * x);
+        speed = new Vector3(x, y, 0);
         if (tt == Vector3.zero)
         {
             tt = game.playerController.transform.position + Vector3.up * 1.2f + Vector3.forward * 0.5f;

@@ -758,8 +758,8 @@ public class GameController : MonoBehaviour {
             // For example, current_time 150 and last_time 42.7 show 108; at 150 or more the
             // display stays at 0, and nothing here ends the run.
             if (last_time < current_time) {
-                int m = Mathf.FloorToInt(last_time);
-                int s = current_time - m;
+                int elapsed = Mathf.FloorToInt(last_time);
+                int s = current_time - elapsed;
 				ui.setTime(s);
             } else {
 				ui.setTime (0);
