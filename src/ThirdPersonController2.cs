@@ -442,10 +442,10 @@ isControllable=true;
 			if(!animation.isPlaying){
 			copy(transform,leap.transform);}
 			if(Input.anyKeyDown&&!_animation.isPlaying){
-				Vector3 in4=transform.position;
+				Vector3 pos=transform.position;
 				// The top is taken as position y plus localScale y, so a platform at y = 1 with
 				// scale 0.5 puts the body at 1.55 or higher.
-				if(in4.y<platform.transform.position.y+platform.transform.localScale.y+0.05f){
+				if(pos.y<platform.transform.position.y+platform.transform.localScale.y+0.05f){
 					transform.position=new Vector3(transform.position.x,platform.transform.position.y+platform.transform.localScale.y+0.05f,transform.position.z);
 				}
 			gameObject.transform.eulerAngles=new Vector3(0,-90,0);
