@@ -2,8 +2,8 @@
  * Turns FingerGestures events into steering, jump and crouch input for the game controller on the
  * same object. The first press starts the game. After that, a press on one half of the screen asks
  * for a jump. A finger held on the other half becomes the steering finger, and its swipes set v or
- * inputcrouch. count holds that finger's index, with -10 meaning none. Update clears v, crouch and
- * count once that finger is gone, and repalyEnd zeroes the public inputs. Touches whose ray
+ * inputcrouch. fingerIndex holds that finger's index, with -10 meaning none. Update clears v, crouch and
+ * fingerIndex once that finger is gone, and repalyEnd zeroes the public inputs. Touches whose ray
  * through the UI camera hits layer 19 are ignored.
  */
 using UnityEngine;
@@ -17,7 +17,7 @@ public class FingerListenner : MonoBehaviour {
     /// -10 means no steering finger is tracked, and every check compares against it, so any new
     /// value must stay outside the range of finger indices.
     /// </summary>
-    private int count = -10;
+    private int fingerIndex = -10;
     public bool inputjump;
     public bool inputcrouch;
 	private Camera uiCamera;
@@ -44,27 +44,27 @@ public class FingerListenner : MonoBehaviour {
     void Update() {
 
         FingerGestures.Finger temp = null;
-        Debug.Log("count:"+count + "    FingerGestures.instance.fingers.Length:" + FingerGestures.instance.fingers.Length);
-        // The range guard keeps GetFinger inside the fingers array; while count is -10, temp stays
+        Debug.Log("count:"+fingerIndex + "    FingerGestures.instance.fingers.Length:" + FingerGestures.instance.fingers.Length);
+        // The range guard keeps GetFinger inside the fingers array; while fingerIndex is -10, temp stays
         // null.
-        if (count >= 0 && count < FingerGestures.instance.fingers.Length)
+        if (fingerIndex >= 0 && fingerIndex < FingerGestures.instance.fingers.Length)
         {
-            temp = FingerGestures.GetFinger(count);
+            temp = FingerGestures.GetFinger(fingerIndex);
         }
-        // Releases steering when the tracked finger is up or all touches ended; for example count
-        // 1 with touchCount 0 gives v 0 and count -10. inputjump is not cleared here.
-        if (count != -10 && (Input.touchCount == 0 || temp == null || !temp.IsDown))
+        // Releases steering when the tracked finger is up or all touches ended; for example fingerIndex
+        // 1 with touchCount 0 gives v 0 and fingerIndex -10. inputjump is not cleared here.
+        if (fingerIndex != -10 && (Input.touchCount == 0 || temp == null || !temp.IsDown))
         {
             v = 0f;
 		    inputcrouch = false;
-            count = -10;
+            fingerIndex = -10;
         }
     }
 
     void OnFingerUp(FingerUpEvent e) {
-        if (count == e.Finger.Index)
+        if (fingerIndex == e.Finger.Index)
         {
-            count = -10;
+            fingerIndex = -10;
         }
     }
 
@@ -79,7 +79,7 @@ public class FingerListenner : MonoBehaviour {
             // negative, which swaps the steering half and the jump half.
             if(e.Position.x * environment.Invert < Screen.width / 2d * environment.Invert)
             {
-                count = e.Finger.Index;
+                fingerIndex = e.Finger.Index;
             }
             return;
         }
@@ -100,11 +100,11 @@ public class FingerListenner : MonoBehaviour {
             }
             inputjump = true;
         }
-        else if(count == -10)
+        else if(fingerIndex == -10)
         {
             // Only the first finger on the steering half is tracked; later ones are ignored until
-            // count returns to -10.
-            count = e.Finger.Index;
+            // fingerIndex returns to -10.
+            fingerIndex = e.Finger.Index;
         }
 	}
     void OnFingerMove(FingerMotionEvent e)
@@ -122,7 +122,7 @@ public class FingerListenner : MonoBehaviour {
         // Crouch is cleared on every move and set again only by a downward swipe.
         inputcrouch = false;
 
-        if (e.Finger.Index == count) {
+        if (e.Finger.Index == fingerIndex) {
             // The swipe counts as horizontal when twice the x travel exceeds the y travel; for
             // example dx 30 and dy 50 gives 60 > 50, so it is horizontal.
             if (Mathf.Abs(e.Finger.StartPosition.x - e.Position.x)*2 > Mathf.Abs(e.Finger.StartPosition.y-e.Finger.Position.y))
