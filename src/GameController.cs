@@ -758,8 +758,8 @@ public class GameController : MonoBehaviour {
             // For example, current_time 150 and last_time 42.7 show 108; at 150 or more the
             // display stays at 0, and nothing here ends the run.
             if (last_time < current_time) {
-                int m = Mathf.FloorToInt(last_time);
-                int s = current_time - m;
+                int elapsed = Mathf.FloorToInt(last_time);
+                int s = current_time - elapsed;
 				ui.setTime(s);
             } else {
 				ui.setTime (0);
@@ -836,10 +836,9 @@ public class GameController : MonoBehaviour {
 				if (l.complete == 0) {
 					l.complete = 1;
 					Singleton<FlurryLogger>.Instance.Level_Complete_First(environment.nLevel);
-					// One bit per level, with Lv 1 as bit 0; & 31 keeps the shift in the range 0
-					// to 31. 1023 has bits 0 to 9 set, so the achievement fires once levels 1 to
-					// 10 are all complete.
-					scene.complete |=  (1<<(environment.Lv -1 & 31));
+					// One bit per level, with Lv 1 as bit 0. 1023 has bits 0 to 9 set, so the
+					// achievement fires once levels 1 to 10 are all complete.
+					scene.complete |=  (1<<(environment.Lv -1));
 					if (scene.complete == 1023) {
 						Privedex.Constant.MyAchievement.GetInstance().Complete(5+scene.num);
 					}
