@@ -232,7 +232,7 @@ public class NGUIMainPage : UIButtonListenner {
 		}
 		if (button.name.Equals ("get_daily_reward")) {
 					GGManager.showAD(5);
-			((NGUIDateRewardItem)button.transform.parent.parent.GetComponent<NGUIDateRewardItem>()).Get ();
+			button.transform.parent.parent.GetComponent<NGUIDateRewardItem>().Get ();
 			return true;	
 		}
 		if (button.name.Equals ("level")) {
@@ -329,7 +329,7 @@ public class NGUIMainPage : UIButtonListenner {
 		if (button.name.Equals ("receive")) {
 			
 					GGManager.showAD(6);
-			((NGUIAchievementItem)button.transform.parent.GetComponent<NGUIAchievementItem>()).Reward ();
+			button.transform.parent.GetComponent<NGUIAchievementItem>().Reward ();
 			return true;
 		}
 		
