@@ -53,8 +53,7 @@ public class CharactorButton : ButtonListenner {
 	
 	public GameObject InitResources (string s) {
 		
-		GameObject tmpObj = (GameObject)Instantiate(Resources.Load(s, typeof(GameObject)));
-		return tmpObj;
+		return (GameObject)Instantiate(Resources.Load(s, typeof(GameObject)));
 
 	}
 	
