@@ -22,7 +22,7 @@ public class FadeOut : MonoBehaviour {
 		if(count < 1)
 		{
 			count += Time.deltaTime;
-			w.alpha = 1 - 1 * count;
+			w.alpha = 1 - count;
 		}
 		else{
 			w.alpha = 0;

@@ -81,7 +81,7 @@ public class NGUIDateRewardItem : MonoBehaviour {
 		find(transform);
 		findf(transform);
 		
-		p = p = (ui.daily_days-1) %7+1;
+		p = (ui.daily_days-1) %7+1;
 		
 		has_init = true;
 		
