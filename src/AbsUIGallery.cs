@@ -272,15 +272,15 @@ public class AbsUIGallery : MonoBehaviour, IUIScroller, IUIPage
 		}
 		
 		//计算当前页Index.
-		float xIndex = RelativeScrollPosition ().x;
+		float axisIndex = RelativeScrollPosition ().x;
 		float gap = itemGap.x;
 		if (scrollScale.y > 0) {
-			xIndex = RelativeScrollPosition ().y;
+			axisIndex = RelativeScrollPosition ().y;
 			gap = itemGap.y;
 		}
 		// The relative position is taken in page units; a negative value is shifted up by one full
 		// cycle and then rounded. For example, 2.6 with a gap of 1 gives page 3.
-		currentIndex = (int)((xIndex >= 0 ? xIndex : xIndex + gap * PageCount ()) / gap + .5f);
+		currentIndex = (int)((axisIndex >= 0 ? axisIndex : axisIndex + gap * PageCount ()) / gap + .5f);
 		// The zero-page guard avoids taking a modulo by zero.
 		currentIndex = PageCount () == 0 ? currentIndex : currentIndex % PageCount ();
 		{
