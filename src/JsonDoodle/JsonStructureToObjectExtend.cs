@@ -28,7 +28,7 @@ public static class JsonStructureToObjectExtend
 
         // The source must already have the shape that T describes, since every branch is chosen
         // from typeof(T) and the data is only cast to match.
-        object val=(object)translate2(typeof(T),source);
+        object val=translate2(typeof(T),source);
 
         // translate2 returns lists already typed as their target; ConvertList hands back a copy of
         // the type T names.
@@ -61,7 +61,7 @@ public static class JsonStructureToObjectExtend
             var srcLst=obj as IList;
             var lst=srcLst.Cast<object>().ToList();
 
-            var rst=lst.Select(e=>(object)translate(targetType.GetGenericArguments()[0],e)).ToList();
+            var rst=lst.Select(e=>translate(targetType.GetGenericArguments()[0],e)).ToList();
             return ConverterUtils.ConvertList(rst,targetType);
         }  
 
