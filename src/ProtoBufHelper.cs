@@ -21,8 +21,7 @@ public static class ProtoBufHelper
     {
         using (MemoryStream stream = new MemoryStream(bytes, false))
         {
-            T t = Serializer.Deserialize<T>(stream);
-            return t;
+            return Serializer.Deserialize<T>(stream);
         }
     }
 	
@@ -33,7 +32,7 @@ public static class ProtoBufHelper
         MethodInfo md7 = t.GetMethod("Serialize", BindingFlags.Public | BindingFlags.Static);
         md7 = md7.MakeGenericMethod(new Type[] { obj.GetType() });
 
-        object result1 = md7.Invoke(null, (object[])new IExtensible[] { obj });
+        object result1 = md7.Invoke(null, new IExtensible[] { obj });
 		return (byte[])result1;
 	}
 	public static IExtensible DeserializeBytes(byte[] bytes, Type type)
