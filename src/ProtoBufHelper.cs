@@ -29,20 +29,20 @@ public static class ProtoBufHelper
 	{
 		//使用反射调用Serialize<>函数
         Type t = typeof(ProtoBufHelper);
-        MethodInfo md7 = t.GetMethod("Serialize", BindingFlags.Public | BindingFlags.Static);
-        md7 = md7.MakeGenericMethod(new Type[] { obj.GetType() });
+        MethodInfo method = t.GetMethod("Serialize", BindingFlags.Public | BindingFlags.Static);
+        method = method.MakeGenericMethod(new Type[] { obj.GetType() });
 
-        object result1 = md7.Invoke(null, new IExtensible[] { obj });
-		return (byte[])result1;
+        object result = method.Invoke(null, new IExtensible[] { obj });
+		return (byte[])result;
 	}
 	public static IExtensible DeserializeBytes(byte[] bytes, Type type)
 	{
 		//使用反射调用Deserialize<>函数
         Type t = typeof(ProtoBufHelper);
-        MethodInfo md7 = t.GetMethod("Deserialize", BindingFlags.Public | BindingFlags.Static);
-        md7 = md7.MakeGenericMethod(new Type[] { type });
+        MethodInfo method = t.GetMethod("Deserialize", BindingFlags.Public | BindingFlags.Static);
+        method = method.MakeGenericMethod(new Type[] { type });
 
-        object result1 = md7.Invoke(null, new object[] { bytes });
-		return (IExtensible)result1;
+        object result = method.Invoke(null, new object[] { bytes });
+		return (IExtensible)result;
 	}
 }
