@@ -47,8 +47,8 @@ public class AudioManager : AbsSoundManager<AudioManager>
 		private string hit = "Effect_hit_0";
 		private string jump = "Effect_jump_0";
 		private string scream = "Effect_scream_0";
-		private int w = 0;
-		private int m = 0;
+		private int wheelCount = 0;
+		private int moveplatformCount = 0;
 		private MyEnvironment environment;
 		public bool toggle = true;
 
@@ -211,8 +211,8 @@ public class AudioManager : AbsSoundManager<AudioManager>
 
 		public void Begin ()
 		{
-				m = 0;
-				w = 0;
+				moveplatformCount = 0;
+				wheelCount = 0;
 				if (Application.loadedLevelName.Contains ("Loading")) {
 						return;
 				} else if (Application.loadedLevelName.Contains ("Playing")) {
@@ -277,11 +277,11 @@ public class AudioManager : AbsSoundManager<AudioManager>
 		public void Moveplatform (bool t)
 		{
 				if (t) {
-						m++;
+						moveplatformCount++;
 						PlayEffect (moveplatform);
 				} else {
-						m--;
-						if (m == 0) {
+						moveplatformCount--;
+						if (moveplatformCount == 0) {
 								StopEffect (moveplatform);
 						}
 				}
@@ -290,11 +290,11 @@ public class AudioManager : AbsSoundManager<AudioManager>
 		public void Wheel (bool t)
 		{
 				if (t) {
-						w++;
+						wheelCount++;
 						PlayEffect (wheel);
 				} else {
-						w--;
-						if (w == 0) {
+						wheelCount--;
+						if (wheelCount == 0) {
 								StopEffect (wheel);
 						}
 				}
