@@ -231,13 +231,13 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				PlayMusic (bgm);
 		}
 
-		public void Step (bool t)
+		public void Step (bool play)
 		{
 				if (GameController.instance.isReplay) {
 						StopEffect (step);
 						return;
 				}
-				if (t) {
+				if (play) {
 						if (!IsPlaying (step)) {
 								PlayEffect (step);
 						}
@@ -248,13 +248,13 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				}
 		}
 
-		public void Run (bool t)
+		public void Run (bool play)
 		{
 				if (GameController.instance.isReplay) {
 						StopEffect (run);
 						return;
 				}
-				if (t) {
+				if (play) {
 						if (!IsPlaying (run)) {
 								PlayEffect (run);
 						}
@@ -265,18 +265,18 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				}
 		}
 
-		public void Obstacle (int type, bool t)
+		public void Obstacle (int type, bool play)
 		{
 				if (type == 0) {
-						Wheel (t);
+						Wheel (play);
 				} else if (type == 1) {
-						Moveplatform (t);
+						Moveplatform (play);
 				}
 		}
 
-		public void Moveplatform (bool t)
+		public void Moveplatform (bool play)
 		{
-				if (t) {
+				if (play) {
 						moveplatformCount++;
 						PlayEffect (moveplatform);
 				} else {
@@ -287,9 +287,9 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				}
 		}
 
-		public void Wheel (bool t)
+		public void Wheel (bool play)
 		{
-				if (t) {
+				if (play) {
 						wheelCount++;
 						PlayEffect (wheel);
 				} else {
