@@ -30,8 +30,8 @@ public class GGManager
 			return;
 		}
 		isFirst = false;
-		int num = new AndroidJavaClass("org.roid.sharp.ILBridge").CallStatic<int>("getMediaFlag", new object[0]);
-		Debug.Log("getFlag."+num);
+		int mediaFlag = new AndroidJavaClass("org.roid.sharp.ILBridge").CallStatic<int>("getMediaFlag", new object[0]);
+		Debug.Log("getFlag."+mediaFlag);
 		wudian = 1;
 		if (getCurrentTime() != PlayerPrefs.GetString("SAVE_KEY_DATE", string.Empty))
 		{
