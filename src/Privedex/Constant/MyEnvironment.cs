@@ -1012,7 +1012,7 @@ namespace Privedex.Constant
 		public Info.Scene getScene (int s)
 		{
 			string key = "";
-			key = key = "scene_" + s;
+			key = "scene_" + s;
 			return info [key] as Info.Scene;
 		}
 		
@@ -1024,7 +1024,7 @@ namespace Privedex.Constant
 		public Info.Character getCharactor (int num)
 		{
 			string key = "";
-			key = key = "char_" + num;			
+			key = "char_" + num;			
 			return info [key] as Info.Character;
 		}
 
