@@ -351,10 +351,9 @@ namespace Privedex.Constant
 			}
 			else
 			{
-				int t =time;
-				int y = t / 10000;
-				int m = t % 10000 / 100;
-				int d = t % 100;
+				int y = time / 10000;
+				int m = time % 10000 / 100;
+				int d = time % 100;
 				string mydata = "first_got" + y + "-" + m + "-" + d;
 				if (data.ReadFile (mydata) != null)
 				{
