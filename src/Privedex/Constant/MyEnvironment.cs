@@ -122,7 +122,7 @@ namespace Privedex.Constant
 		
 		public int nLevel {
 			get {
-				return (scene-1)*10+lv;
+				return (scene-1)*lv_num+lv;
 			}
 		}
 		
@@ -1058,7 +1058,7 @@ namespace Privedex.Constant
 				string key = "level_" + scene + "_" + (lv + 1);
 				Info.Level l = getLevel (key);
 				if (l.have == 0) {
-					Jalrinor.Cs.Singleton<FlurryLogger>.Instance.Level_Unlock(game_days,(scene-1)*10+lv+1);
+					Jalrinor.Cs.Singleton<FlurryLogger>.Instance.Level_Unlock(game_days,(scene-1)*lv_num+lv+1);
 					l.have = 1;
 					l.save ();
 				}
