@@ -133,11 +133,11 @@ public class FlurryLogger :Singleton<FlurryLogger>{
         
     }
 
-    public void Char_Purchase(int day,string bucks) {
+    public void Char_Purchase(int day,string name) {
       
     }
 
-    public void Cloth_Purchase(int day,string coins) {
+    public void Cloth_Purchase(int day,string name) {
      
     }
 
