@@ -47,8 +47,8 @@ public class AudioManager : AbsSoundManager<AudioManager>
 		private string hit = "Effect_hit_0";
 		private string jump = "Effect_jump_0";
 		private string scream = "Effect_scream_0";
-		private int w = 0;
-		private int m = 0;
+		private int wheelCount = 0;
+		private int moveplatformCount = 0;
 		private MyEnvironment environment;
 		public bool toggle = true;
 
@@ -211,8 +211,8 @@ public class AudioManager : AbsSoundManager<AudioManager>
 
 		public void Begin ()
 		{
-				m = 0;
-				w = 0;
+				moveplatformCount = 0;
+				wheelCount = 0;
 				if (Application.loadedLevelName.Contains ("Loading")) {
 						return;
 				} else if (Application.loadedLevelName.Contains ("Playing")) {
@@ -231,13 +231,13 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				PlayMusic (bgm);
 		}
 
-		public void Step (bool t)
+		public void Step (bool play)
 		{
 				if (GameController.instance.isReplay) {
 						StopEffect (step);
 						return;
 				}
-				if (t) {
+				if (play) {
 						if (!IsPlaying (step)) {
 								PlayEffect (step);
 						}
@@ -248,13 +248,13 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				}
 		}
 
-		public void Run (bool t)
+		public void Run (bool play)
 		{
 				if (GameController.instance.isReplay) {
 						StopEffect (run);
 						return;
 				}
-				if (t) {
+				if (play) {
 						if (!IsPlaying (run)) {
 								PlayEffect (run);
 						}
@@ -265,36 +265,36 @@ public class AudioManager : AbsSoundManager<AudioManager>
 				}
 		}
 
-		public void Obstacle (int type, bool t)
+		public void Obstacle (int type, bool play)
 		{
 				if (type == 0) {
-						Wheel (t);
+						Wheel (play);
 				} else if (type == 1) {
-						Moveplatform (t);
+						Moveplatform (play);
 				}
 		}
 
-		public void Moveplatform (bool t)
+		public void Moveplatform (bool play)
 		{
-				if (t) {
-						m++;
+				if (play) {
+						moveplatformCount++;
 						PlayEffect (moveplatform);
 				} else {
-						m--;
-						if (m == 0) {
+						moveplatformCount--;
+						if (moveplatformCount == 0) {
 								StopEffect (moveplatform);
 						}
 				}
 		}
 
-		public void Wheel (bool t)
+		public void Wheel (bool play)
 		{
-				if (t) {
-						w++;
+				if (play) {
+						wheelCount++;
 						PlayEffect (wheel);
 				} else {
-						w--;
-						if (w == 0) {
+						wheelCount--;
+						if (wheelCount == 0) {
 								StopEffect (wheel);
 						}
 				}

@@ -122,7 +122,7 @@ namespace Privedex.Constant
 		
 		public int nLevel {
 			get {
-				return (scene-1)*10+lv;
+				return (scene-1)*lv_num+lv;
 			}
 		}
 		
@@ -351,10 +351,9 @@ namespace Privedex.Constant
 			}
 			else
 			{
-				int t =time;
-				int y = t / 10000;
-				int m = t % 10000 / 100;
-				int d = t % 100;
+				int y = time / 10000;
+				int m = time % 10000 / 100;
+				int d = time % 100;
 				string mydata = "first_got" + y + "-" + m + "-" + d;
 				if (data.ReadFile (mydata) != null)
 				{
@@ -1012,7 +1011,7 @@ namespace Privedex.Constant
 		public Info.Scene getScene (int s)
 		{
 			string key = "";
-			key = key = "scene_" + s;
+			key = "scene_" + s;
 			return info [key] as Info.Scene;
 		}
 		
@@ -1024,7 +1023,7 @@ namespace Privedex.Constant
 		public Info.Character getCharactor (int num)
 		{
 			string key = "";
-			key = key = "char_" + num;			
+			key = "char_" + num;			
 			return info [key] as Info.Character;
 		}
 
@@ -1059,7 +1058,7 @@ namespace Privedex.Constant
 				string key = "level_" + scene + "_" + (lv + 1);
 				Info.Level l = getLevel (key);
 				if (l.have == 0) {
-					Jalrinor.Cs.Singleton<FlurryLogger>.Instance.Level_Unlock(game_days,(scene-1)*10+lv+1);
+					Jalrinor.Cs.Singleton<FlurryLogger>.Instance.Level_Unlock(game_days,(scene-1)*lv_num+lv+1);
 					l.have = 1;
 					l.save ();
 				}
